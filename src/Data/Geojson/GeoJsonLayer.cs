@@ -1,0 +1,232 @@
+using System;
+using Android.Runtime;
+using Android.Gms.Maps.Model;
+
+namespace Com.Google.Maps.Android.Data.Geojson
+{
+	[Register("com/google/maps/android/data/geojson/GeoJsonLayer", DoNotGenerateAcw = true)]
+	public partial class GeoJsonLayer : Layer
+	{
+		/// <summary>
+		/// Holds the cached Java class reference filled by FindClass.
+		/// </summary>
+		internal static IntPtr java_class_handle;
+		static IntPtr id_ctor_Lcom_google_android_gms_maps_GoogleMap_Lorg_json_JSONObject_;
+		static IntPtr id_ctor_Lcom_google_android_gms_maps_GoogleMap_ILandroid_content_Context_;
+		static IntPtr id_getBoundingBox;
+		static IntPtr id_addFeature_Lcom_google_maps_android_data_geojson_GeoJsonFeature_;
+		static IntPtr id_addLayerToMap;
+		static IntPtr id_removeFeature_Lcom_google_maps_android_data_geojson_GeoJsonFeature_;
+
+		/// <summary>
+		/// Wraps an existing Java layer; there is no managed way to construct one here.
+		/// </summary>
+		protected GeoJsonLayer(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+		{
+		}
+
+		internal static IntPtr class_ref
+		{
+			get { return JNIEnv.FindClass("com/google/maps/android/data/geojson/GeoJsonLayer", ref java_class_handle); }
+		}
+
+		protected override IntPtr ThresholdClass
+		{
+			get { return class_ref; }
+		}
+
+		protected override Type ThresholdType
+		{
+			get { return typeof(GeoJsonLayer); }
+		}
+
+		public virtual unsafe LatLngBounds BoundingBox
+		{
+			[Register("getBoundingBox", "()Lcom/google/android/gms/maps/model/LatLngBounds;", "GetGetBoundingBoxHandler")]
+			get
+			{
+				if (id_getBoundingBox == IntPtr.Zero)
+					id_getBoundingBox = JNIEnv.GetMethodID(class_ref, "getBoundingBox", "()Lcom/google/android/gms/maps/model/LatLngBounds;");
+				try
+				{
+
+					// Exact type calls through Java virtually; subclasses call this class's Java
+					// method directly so base calls do not recurse.
+					if (GetType() == ThresholdType)
+						return Java.Lang.Object.GetObject<LatLngBounds>(JNIEnv.CallObjectMethod(Handle, id_getBoundingBox), JniHandleOwnership.TransferLocalRef);
+					else
+						return Java.Lang.Object.GetObject<LatLngBounds>(JNIEnv.CallNonvirtualObjectMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "getBoundingBox", "()Lcom/google/android/gms/maps/model/LatLngBounds;")), JniHandleOwnership.TransferLocalRef);
+				}
+				finally
+				{
+				}
+			}
+		}
+
+		static Delegate cb_getBoundingBox;
+		static Delegate GetGetBoundingBoxHandler()
+		{
+			if (cb_getBoundingBox == null)
+				cb_getBoundingBox = JNINativeWrapper.CreateDelegate((Func<IntPtr, IntPtr, IntPtr>)n_GetBoundingBox);
+			return cb_getBoundingBox;
+		}
+
+		static IntPtr n_GetBoundingBox(IntPtr jnienv, IntPtr native__this)
+		{
+			GeoJsonLayer __this = Java.Lang.Object.GetObject<GeoJsonLayer>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			// Converts the managed result back into a local reference that Java takes over.
+			return JNIEnv.ToLocalJniHandle(__this.BoundingBox);
+		}
+
+		[Register("com/google/maps/android/data/geojson/GeoJsonLayer$GeoJsonOnFeatureClickListener", DoNotGenerateAcw = true)]
+		internal partial class IGeoJsonOnFeatureClickListenerInvoker : Java.Lang.Object, IGeoJsonOnFeatureClickListener, Layer.IOnFeatureClickListener
+		{
+			/// <summary>
+			/// Loaded once when the type is first used; Validate checks every wrapped handle
+			/// against it.
+			/// </summary>
+			static IntPtr java_class_ref = JNIEnv.FindClass ("com/google/maps/android/data/geojson/GeoJsonLayer$GeoJsonOnFeatureClickListener");
+			IntPtr class_ref;
+			IntPtr id_onFeatureClick_Lcom_google_maps_android_data_Feature_;
+
+			/// <summary>
+			/// Validate runs before the base constructor so a handle of the wrong Java type fails
+			/// at once with InvalidCastException.
+			/// </summary>
+			public IGeoJsonOnFeatureClickListenerInvoker(IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
+			{
+				// The object's runtime class is kept as a global reference because local
+				// references die when the JNI call returns.
+				IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+				class_ref = JNIEnv.NewGlobalRef (local_ref);
+				// The local reference is no longer needed once the global one exists.
+				JNIEnv.DeleteLocalRef (local_ref);
+			}
+
+			protected override IntPtr ThresholdClass {
+				get { return class_ref; }
+			}
+
+			protected override global::System.Type ThresholdType {
+				get { return typeof (IGeoJsonOnFeatureClickListenerInvoker); }
+			}
+
+			public static new IGeoJsonOnFeatureClickListener GetObject (IntPtr handle, JniHandleOwnership transfer)
+			{
+				return global::Java.Lang.Object.GetObject<IGeoJsonOnFeatureClickListener> (handle, transfer);
+			}
+
+			static IntPtr Validate (IntPtr handle)
+			{
+				if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
+					throw new InvalidCastException (string.Format ("Unable to convert instance of type '{0}' to type '{1}'.",
+							JNIEnv.GetClassNameFromInstance (handle), "com.google.maps.android.data.geojson.GeoJsonLayer.GeoJsonOnFeatureClickListener"));
+				return handle;
+			}
+
+			protected override void Dispose (bool disposing)
+			{
+				// The global class reference is released once and then cleared, so a second
+				// Dispose does not free it again.
+				if (class_ref != IntPtr.Zero)
+					JNIEnv.DeleteGlobalRef (class_ref);
+				class_ref = IntPtr.Zero;
+				// Base disposal comes last, after the class reference is gone.
+				base.Dispose (disposing);
+			}
+
+			static Delegate cb_onFeatureClick_Lcom_google_maps_android_data_Feature_;
+			static Delegate GetOnFeatureClick_Lcom_google_maps_android_data_Feature_Handler ()
+			{
+				if (cb_onFeatureClick_Lcom_google_maps_android_data_Feature_ == null)
+					cb_onFeatureClick_Lcom_google_maps_android_data_Feature_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_OnFeatureClick_Lcom_google_maps_android_data_Feature_);
+				return cb_onFeatureClick_Lcom_google_maps_android_data_Feature_;
+			}
+
+			/// <summary>
+			/// Java calls this on a feature tap; neither reference is owned here, so both use
+			/// DoNotTransfer.
+			/// </summary>
+			static void n_OnFeatureClick_Lcom_google_maps_android_data_Feature_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+			{
+				global::Com.Google.Maps.Android.Data.Geojson.GeoJsonLayer.IGeoJsonOnFeatureClickListener __this = global::Java.Lang.Object.GetObject<global::Com.Google.Maps.Android.Data.Geojson.GeoJsonLayer.IGeoJsonOnFeatureClickListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Google.Maps.Android.Data.Feature p0 = global::Java.Lang.Object.GetObject<global::Com.Google.Maps.Android.Data.Feature> (native_p0, JniHandleOwnership.DoNotTransfer);
+				((Layer.IOnFeatureClickListener) __this).OnFeatureClick (p0);
+			}
+
+		}
+
+		static Delegate cb_addFeature_Lcom_google_maps_android_data_geojson_GeoJsonFeature_;
+		static Delegate GetAddFeature_Lcom_google_maps_android_data_geojson_GeoJsonFeature_Handler ()
+		{
+			if (cb_addFeature_Lcom_google_maps_android_data_geojson_GeoJsonFeature_ == null)
+				cb_addFeature_Lcom_google_maps_android_data_geojson_GeoJsonFeature_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_AddFeature_Lcom_google_maps_android_data_geojson_GeoJsonFeature_);
+			return cb_addFeature_Lcom_google_maps_android_data_geojson_GeoJsonFeature_;
+		}
+
+		/// <summary>
+		/// Lets Java reach a managed override of AddFeature; the feature is only borrowed.
+		/// </summary>
+		static void n_AddFeature_Lcom_google_maps_android_data_geojson_GeoJsonFeature_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			GeoJsonLayer __this = Java.Lang.Object.GetObject<GeoJsonLayer>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			GeoJsonFeature p0 = Java.Lang.Object.GetObject<GeoJsonFeature>(native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.AddFeature(p0);
+		}
+
+		static Delegate cb_addLayerToMap;
+		static Delegate GetAddLayerToMapHandler ()
+		{
+			if (cb_addLayerToMap == null)
+				cb_addLayerToMap = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr>) n_AddLayerToMap);
+			return cb_addLayerToMap;
+		}
+
+		/// <summary>
+		/// Called from Java so a managed override of AddLayerToMap is used.
+		/// </summary>
+		static void n_AddLayerToMap (IntPtr jnienv, IntPtr native__this)
+		{
+			GeoJsonLayer __this = Java.Lang.Object.GetObject<GeoJsonLayer>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+
+			__this.AddLayerToMap ();
+
+		}
+
+		[Register ("addLayerToMap", "()V", "GetAddLayerToMapHandler")]
+		public virtual unsafe void AddLayerToMap ()
+		{
+			// The method ID is cached on first use.
+			if (id_addLayerToMap == IntPtr.Zero)
+				id_addLayerToMap = JNIEnv.GetMethodID (class_ref, "addLayerToMap", "()V");
+			try {
+
+				// Subclasses call this class's Java method directly so an override calling base
+				// does not loop.
+				if (((object) this).GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_addLayerToMap);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "addLayerToMap", "()V"));
+			} finally {
+			}
+		}
+
+		static Delegate cb_removeFeature_Lcom_google_maps_android_data_geojson_GeoJsonFeature_;
+		static Delegate GetRemoveFeature_Lcom_google_maps_android_data_geojson_GeoJsonFeature_Handler ()
+		{
+			if (cb_removeFeature_Lcom_google_maps_android_data_geojson_GeoJsonFeature_ == null)
+				cb_removeFeature_Lcom_google_maps_android_data_geojson_GeoJsonFeature_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_RemoveFeature_Lcom_google_maps_android_data_geojson_GeoJsonFeature_);
+			return cb_removeFeature_Lcom_google_maps_android_data_geojson_GeoJsonFeature_;
+		}
+
+		/// <summary>
+		/// Lets Java reach a managed override of RemoveFeature; the feature is only borrowed.
+		/// </summary>
+		static void n_RemoveFeature_Lcom_google_maps_android_data_geojson_GeoJsonFeature_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			GeoJsonLayer __this = Java.Lang.Object.GetObject<GeoJsonLayer>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			GeoJsonFeature p0 = Java.Lang.Object.GetObject<GeoJsonFeature>(native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.RemoveFeature(p0);
+		}
+	}
+}

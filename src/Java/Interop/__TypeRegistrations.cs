@@ -1,0 +1,25 @@
+using System;
+
+using Android.Runtime;
+
+namespace Java.Interop {
+	class __TypeRegistrations {
+
+		public static void RegisterPackages ()
+		{
+			// Both arrays are empty, so this registers no package mappings.
+			TypeManager.RegisterPackages(
+				new string[]{},
+				new Converter<string, Type> []{}
+			);
+		}
+
+		static Type Lookup (string[] mappings, string javaType)
+		{
+			var type = TypeManager.LookupTypeMapping (mappings, javaType);
+			if (type == null)
+				return null;
+			return Type.GetType (type);
+		}
+	}
+}
