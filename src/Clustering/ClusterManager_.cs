@@ -61,6 +61,44 @@ namespace Com.Google.Maps.Android.Clustering
         {
         }
 
+        [Register (".ctor", "(Landroid/content/Context;Lcom/google/android/gms/maps/GoogleMap;)V", "")]
+        public ClusterManager (global::Android.Content.Context context, global::Android.Gms.Maps.GoogleMap map) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        {
+            // A nonzero handle means Java already built this object and the peer is being attached.
+            if (Handle != IntPtr.Zero)
+                return;
+            JValue[] __args = new JValue[] { new JValue (context), new JValue (map) };
+            // A .NET subclass gets an instance of its own registered Java type, so Java reaches its overrides.
+            if (GetType () != typeof (ClusterManager)) {
+                SetHandle (JNIEnv.StartCreateInstance (GetType (), "(Landroid/content/Context;Lcom/google/android/gms/maps/GoogleMap;)V", __args), JniHandleOwnership.TransferLocalRef);
+                JNIEnv.FinishCreateInstance (Handle, "(Landroid/content/Context;Lcom/google/android/gms/maps/GoogleMap;)V", __args);
+                return;
+            }
+            if (id_ctor_Landroid_content_Context_Lcom_google_android_gms_maps_GoogleMap_ == IntPtr.Zero)
+                id_ctor_Landroid_content_Context_Lcom_google_android_gms_maps_GoogleMap_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroid/content/Context;Lcom/google/android/gms/maps/GoogleMap;)V");
+            SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_content_Context_Lcom_google_android_gms_maps_GoogleMap_, __args), JniHandleOwnership.TransferLocalRef);
+            JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_content_Context_Lcom_google_android_gms_maps_GoogleMap_, __args);
+        }
+
+        [Register (".ctor", "(Landroid/content/Context;Lcom/google/android/gms/maps/GoogleMap;Lcom/google/maps/android/MarkerManager;)V", "")]
+        public ClusterManager (global::Android.Content.Context context, global::Android.Gms.Maps.GoogleMap map, MarkerManager markerManager) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        {
+            // A nonzero handle means Java already built this object and the peer is being attached.
+            if (Handle != IntPtr.Zero)
+                return;
+            JValue[] __args = new JValue[] { new JValue (context), new JValue (map), new JValue (markerManager) };
+            // A .NET subclass gets an instance of its own registered Java type, so Java reaches its overrides.
+            if (GetType () != typeof (ClusterManager)) {
+                SetHandle (JNIEnv.StartCreateInstance (GetType (), "(Landroid/content/Context;Lcom/google/android/gms/maps/GoogleMap;Lcom/google/maps/android/MarkerManager;)V", __args), JniHandleOwnership.TransferLocalRef);
+                JNIEnv.FinishCreateInstance (Handle, "(Landroid/content/Context;Lcom/google/android/gms/maps/GoogleMap;Lcom/google/maps/android/MarkerManager;)V", __args);
+                return;
+            }
+            if (id_ctor_Landroid_content_Context_Lcom_google_android_gms_maps_GoogleMap_Lcom_google_maps_android_MarkerManager_ == IntPtr.Zero)
+                id_ctor_Landroid_content_Context_Lcom_google_android_gms_maps_GoogleMap_Lcom_google_maps_android_MarkerManager_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroid/content/Context;Lcom/google/android/gms/maps/GoogleMap;Lcom/google/maps/android/MarkerManager;)V");
+            SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_content_Context_Lcom_google_android_gms_maps_GoogleMap_Lcom_google_maps_android_MarkerManager_, __args), JniHandleOwnership.TransferLocalRef);
+            JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_content_Context_Lcom_google_android_gms_maps_GoogleMap_Lcom_google_maps_android_MarkerManager_, __args);
+        }
+
         internal static IntPtr class_ref {
             get {
                 // FindClass stores the class handle in java_class_handle through the ref argument,
@@ -114,6 +152,33 @@ namespace Com.Google.Maps.Android.Clustering
             // the reference, so it is not transferred.
             Com.Google.Maps.Android.Clustering.Algo.IAlgorithm p0 = Java.Lang.Object.GetObject<Com.Google.Maps.Android.Clustering.Algo.IAlgorithm> (native_p0, JniHandleOwnership.DoNotTransfer);
             __this.Algorithm = p0;
+        }
+
+        public virtual Com.Google.Maps.Android.Clustering.Algo.IAlgorithm Algorithm {
+            [Register ("getAlgorithm", "()Lcom/google/maps/android/clustering/algo/Algorithm;", "GetGetAlgorithmHandler")]
+            get {
+                if (id_getAlgorithm == IntPtr.Zero)
+                    id_getAlgorithm = JNIEnv.GetMethodID (class_ref, "getAlgorithm", "()Lcom/google/maps/android/clustering/algo/Algorithm;");
+                try {
+                    if (GetType () == ThresholdType)
+                        return Java.Lang.Object.GetObject<Com.Google.Maps.Android.Clustering.Algo.IAlgorithm> (JNIEnv.CallObjectMethod (Handle, id_getAlgorithm), JniHandleOwnership.TransferLocalRef);
+                    else
+                        return Java.Lang.Object.GetObject<Com.Google.Maps.Android.Clustering.Algo.IAlgorithm> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getAlgorithm", "()Lcom/google/maps/android/clustering/algo/Algorithm;")), JniHandleOwnership.TransferLocalRef);
+                } finally {
+                }
+            }
+            [Register ("setAlgorithm", "(Lcom/google/maps/android/clustering/algo/Algorithm;)V", "GetSetAlgorithm_Lcom_google_maps_android_clustering_algo_Algorithm_Handler")]
+            set {
+                if (id_setAlgorithm_Lcom_google_maps_android_clustering_algo_Algorithm_ == IntPtr.Zero)
+                    id_setAlgorithm_Lcom_google_maps_android_clustering_algo_Algorithm_ = JNIEnv.GetMethodID (class_ref, "setAlgorithm", "(Lcom/google/maps/android/clustering/algo/Algorithm;)V");
+                try {
+                    if (GetType () == ThresholdType)
+                        JNIEnv.CallVoidMethod (Handle, id_setAlgorithm_Lcom_google_maps_android_clustering_algo_Algorithm_, new JValue (value));
+                    else
+                        JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAlgorithm", "(Lcom/google/maps/android/clustering/algo/Algorithm;)V"), new JValue (value));
+                } finally {
+                }
+            }
         }
 
         static Delegate GetGetClusterMarkerCollectionHandler ()
@@ -237,6 +302,33 @@ namespace Com.Google.Maps.Android.Clustering
             __this.Renderer = p0;
         }
 
+        public virtual Com.Google.Maps.Android.Clustering.View.IClusterRenderer Renderer {
+            [Register ("getRenderer", "()Lcom/google/maps/android/clustering/view/ClusterRenderer;", "GetGetRendererHandler")]
+            get {
+                if (id_getRenderer == IntPtr.Zero)
+                    id_getRenderer = JNIEnv.GetMethodID (class_ref, "getRenderer", "()Lcom/google/maps/android/clustering/view/ClusterRenderer;");
+                try {
+                    if (GetType () == ThresholdType)
+                        return Java.Lang.Object.GetObject<Com.Google.Maps.Android.Clustering.View.IClusterRenderer> (JNIEnv.CallObjectMethod (Handle, id_getRenderer), JniHandleOwnership.TransferLocalRef);
+                    else
+                        return Java.Lang.Object.GetObject<Com.Google.Maps.Android.Clustering.View.IClusterRenderer> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getRenderer", "()Lcom/google/maps/android/clustering/view/ClusterRenderer;")), JniHandleOwnership.TransferLocalRef);
+                } finally {
+                }
+            }
+            [Register ("setRenderer", "(Lcom/google/maps/android/clustering/view/ClusterRenderer;)V", "GetSetRenderer_Lcom_google_maps_android_clustering_view_ClusterRenderer_Handler")]
+            set {
+                if (id_setRenderer_Lcom_google_maps_android_clustering_view_ClusterRenderer_ == IntPtr.Zero)
+                    id_setRenderer_Lcom_google_maps_android_clustering_view_ClusterRenderer_ = JNIEnv.GetMethodID (class_ref, "setRenderer", "(Lcom/google/maps/android/clustering/view/ClusterRenderer;)V");
+                try {
+                    if (GetType () == ThresholdType)
+                        JNIEnv.CallVoidMethod (Handle, id_setRenderer_Lcom_google_maps_android_clustering_view_ClusterRenderer_, new JValue (value));
+                    else
+                        JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setRenderer", "(Lcom/google/maps/android/clustering/view/ClusterRenderer;)V"), new JValue (value));
+                } finally {
+                }
+            }
+        }
+
         static Delegate GetAddItem_Lcom_google_maps_android_clustering_ClusterItem_Handler ()
         {
             if (cb_addItem_Lcom_google_maps_android_clustering_ClusterItem_ == null)
@@ -253,6 +345,20 @@ namespace Com.Google.Maps.Android.Clustering
             __this.AddItem (p0);
         }
 
+        [Register ("addItem", "(Lcom/google/maps/android/clustering/ClusterItem;)V", "GetAddItem_Lcom_google_maps_android_clustering_ClusterItem_Handler")]
+        public virtual void AddItem (Java.Lang.Object p0)
+        {
+            if (id_addItem_Lcom_google_maps_android_clustering_ClusterItem_ == IntPtr.Zero)
+                id_addItem_Lcom_google_maps_android_clustering_ClusterItem_ = JNIEnv.GetMethodID (class_ref, "addItem", "(Lcom/google/maps/android/clustering/ClusterItem;)V");
+            try {
+                if (GetType () == ThresholdType)
+                    JNIEnv.CallVoidMethod (Handle, id_addItem_Lcom_google_maps_android_clustering_ClusterItem_, new JValue (p0));
+                else
+                    JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "addItem", "(Lcom/google/maps/android/clustering/ClusterItem;)V"), new JValue (p0));
+            } finally {
+            }
+        }
+
         static Delegate GetAddItems_Ljava_util_Collection_Handler ()
         {
             if (cb_addItems_Ljava_util_Collection_ == null)
@@ -267,6 +373,22 @@ namespace Com.Google.Maps.Android.Clustering
             // the erased element type. Java keeps ownership of the handle.
             ICollection p0 = JavaCollection.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
             __this.AddItems (p0);
+        }
+
+        [Register ("addItems", "(Ljava/util/Collection;)V", "GetAddItems_Ljava_util_Collection_Handler")]
+        public virtual void AddItems (ICollection p0)
+        {
+            if (id_addItems_Ljava_util_Collection_ == IntPtr.Zero)
+                id_addItems_Ljava_util_Collection_ = JNIEnv.GetMethodID (class_ref, "addItems", "(Ljava/util/Collection;)V");
+            IntPtr native_p0 = JavaCollection.ToLocalJniHandle (p0);
+            try {
+                if (GetType () == ThresholdType)
+                    JNIEnv.CallVoidMethod (Handle, id_addItems_Ljava_util_Collection_, new JValue (native_p0));
+                else
+                    JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "addItems", "(Ljava/util/Collection;)V"), new JValue (native_p0));
+            } finally {
+                JNIEnv.DeleteLocalRef (native_p0);
+            }
         }
 
         static Delegate GetClearItemsHandler ()
@@ -374,6 +496,20 @@ namespace Com.Google.Maps.Android.Clustering
             __this.OnInfoWindowClick (p0);
         }
 
+        [Register ("onInfoWindowClick", "(Lcom/google/android/gms/maps/model/Marker;)V", "GetOnInfoWindowClick_Lcom_google_android_gms_maps_model_Marker_Handler")]
+        public virtual void OnInfoWindowClick (Marker p0)
+        {
+            if (id_onInfoWindowClick_Lcom_google_android_gms_maps_model_Marker_ == IntPtr.Zero)
+                id_onInfoWindowClick_Lcom_google_android_gms_maps_model_Marker_ = JNIEnv.GetMethodID (class_ref, "onInfoWindowClick", "(Lcom/google/android/gms/maps/model/Marker;)V");
+            try {
+                if (GetType () == ThresholdType)
+                    JNIEnv.CallVoidMethod (Handle, id_onInfoWindowClick_Lcom_google_android_gms_maps_model_Marker_, new JValue (p0));
+                else
+                    JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onInfoWindowClick", "(Lcom/google/android/gms/maps/model/Marker;)V"), new JValue (p0));
+            } finally {
+            }
+        }
+
         static Delegate GetOnMarkerClick_Lcom_google_android_gms_maps_model_Marker_Handler ()
         {
             // The callback returns bool because the Java onMarkerClick returns boolean. The value
@@ -393,6 +529,20 @@ namespace Com.Google.Maps.Android.Clustering
             return __ret;
         }
 
+        [Register ("onMarkerClick", "(Lcom/google/android/gms/maps/model/Marker;)Z", "GetOnMarkerClick_Lcom_google_android_gms_maps_model_Marker_Handler")]
+        public virtual bool OnMarkerClick (Marker p0)
+        {
+            if (id_onMarkerClick_Lcom_google_android_gms_maps_model_Marker_ == IntPtr.Zero)
+                id_onMarkerClick_Lcom_google_android_gms_maps_model_Marker_ = JNIEnv.GetMethodID (class_ref, "onMarkerClick", "(Lcom/google/android/gms/maps/model/Marker;)Z");
+            try {
+                if (GetType () == ThresholdType)
+                    return JNIEnv.CallBooleanMethod (Handle, id_onMarkerClick_Lcom_google_android_gms_maps_model_Marker_, new JValue (p0));
+                else
+                    return JNIEnv.CallNonvirtualBooleanMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onMarkerClick", "(Lcom/google/android/gms/maps/model/Marker;)Z"), new JValue (p0));
+            } finally {
+            }
+        }
+
         static Delegate GetRemoveItem_Lcom_google_maps_android_clustering_ClusterItem_Handler ()
         {
             if (cb_removeItem_Lcom_google_maps_android_clustering_ClusterItem_ == null)
@@ -405,6 +555,20 @@ namespace Com.Google.Maps.Android.Clustering
             ClusterManager __this = Java.Lang.Object.GetObject<ClusterManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
             Java.Lang.Object p0 = Java.Lang.Object.GetObject<Java.Lang.Object> (native_p0, JniHandleOwnership.DoNotTransfer);
             __this.RemoveItem (p0);
+        }
+
+        [Register ("removeItem", "(Lcom/google/maps/android/clustering/ClusterItem;)V", "GetRemoveItem_Lcom_google_maps_android_clustering_ClusterItem_Handler")]
+        public virtual void RemoveItem (Java.Lang.Object p0)
+        {
+            if (id_removeItem_Lcom_google_maps_android_clustering_ClusterItem_ == IntPtr.Zero)
+                id_removeItem_Lcom_google_maps_android_clustering_ClusterItem_ = JNIEnv.GetMethodID (class_ref, "removeItem", "(Lcom/google/maps/android/clustering/ClusterItem;)V");
+            try {
+                if (GetType () == ThresholdType)
+                    JNIEnv.CallVoidMethod (Handle, id_removeItem_Lcom_google_maps_android_clustering_ClusterItem_, new JValue (p0));
+                else
+                    JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "removeItem", "(Lcom/google/maps/android/clustering/ClusterItem;)V"), new JValue (p0));
+            } finally {
+            }
         }
 
         static Delegate GetSetAnimation_ZHandler ()
@@ -420,6 +584,20 @@ namespace Com.Google.Maps.Android.Clustering
         {
             ClusterManager __this = Java.Lang.Object.GetObject<ClusterManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
             __this.SetAnimation (p0);
+        }
+
+        [Register ("setAnimation", "(Z)V", "GetSetAnimation_ZHandler")]
+        public virtual void SetAnimation (bool p0)
+        {
+            if (id_setAnimation_Z == IntPtr.Zero)
+                id_setAnimation_Z = JNIEnv.GetMethodID (class_ref, "setAnimation", "(Z)V");
+            try {
+                if (GetType () == ThresholdType)
+                    JNIEnv.CallVoidMethod (Handle, id_setAnimation_Z, new JValue (p0));
+                else
+                    JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAnimation", "(Z)V"), new JValue (p0));
+            } finally {
+            }
         }
 
         static Delegate GetSetOnClusterClickListener_Lcom_google_maps_android_clustering_ClusterManager_OnClusterClickListener_Handler ()
@@ -438,6 +616,44 @@ namespace Com.Google.Maps.Android.Clustering
             __this.SetOnClusterClickListener (p0);
         }
 
+        [Register ("setOnClusterClickListener", "(Lcom/google/maps/android/clustering/ClusterManager$OnClusterClickListener;)V", "GetSetOnClusterClickListener_Lcom_google_maps_android_clustering_ClusterManager_OnClusterClickListener_Handler")]
+        public virtual void SetOnClusterClickListener (ClusterManager.IOnClusterClickListener p0)
+        {
+            if (id_setOnClusterClickListener_Lcom_google_maps_android_clustering_ClusterManager_OnClusterClickListener_ == IntPtr.Zero)
+                id_setOnClusterClickListener_Lcom_google_maps_android_clustering_ClusterManager_OnClusterClickListener_ = JNIEnv.GetMethodID (class_ref, "setOnClusterClickListener", "(Lcom/google/maps/android/clustering/ClusterManager$OnClusterClickListener;)V");
+            try {
+                if (GetType () == ThresholdType)
+                    JNIEnv.CallVoidMethod (Handle, id_setOnClusterClickListener_Lcom_google_maps_android_clustering_ClusterManager_OnClusterClickListener_, new JValue (p0));
+                else
+                    JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setOnClusterClickListener", "(Lcom/google/maps/android/clustering/ClusterManager$OnClusterClickListener;)V"), new JValue (p0));
+            } finally {
+            }
+        }
+
+        WeakReference weak_implementor_SetOnClusterClickListener;
+
+        public event EventHandler<ClusterManager.ClusterClickEventArgs> ClusterClick {
+            add {
+                global::Java.Interop.EventHelper.AddEventHandler<ClusterManager.IOnClusterClickListener, ClusterManager.IOnClusterClickListenerImplementor>(
+                        ref weak_implementor_SetOnClusterClickListener,
+                        __CreateIOnClusterClickListenerImplementor,
+                        SetOnClusterClickListener,
+                        __h => __h.Handler += value);
+            }
+            remove {
+                global::Java.Interop.EventHelper.RemoveEventHandler<ClusterManager.IOnClusterClickListener, ClusterManager.IOnClusterClickListenerImplementor>(
+                        ref weak_implementor_SetOnClusterClickListener,
+                        ClusterManager.IOnClusterClickListenerImplementor.__IsEmpty,
+                        __v => SetOnClusterClickListener (null),
+                        __h => __h.Handler -= value);
+            }
+        }
+
+        ClusterManager.IOnClusterClickListenerImplementor __CreateIOnClusterClickListenerImplementor ()
+        {
+            return new ClusterManager.IOnClusterClickListenerImplementor (this);
+        }
+
         static Delegate GetSetOnClusterInfoWindowClickListener_Lcom_google_maps_android_clustering_ClusterManager_OnClusterInfoWindowClickListener_Handler ()
         {
             if (cb_setOnClusterInfoWindowClickListener_Lcom_google_maps_android_clustering_ClusterManager_OnClusterInfoWindowClickListener_ == null)
@@ -450,6 +666,44 @@ namespace Com.Google.Maps.Android.Clustering
             ClusterManager __this = Java.Lang.Object.GetObject<ClusterManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
             ClusterManager.IOnClusterInfoWindowClickListener p0 = Java.Lang.Object.GetObject<ClusterManager.IOnClusterInfoWindowClickListener> (native_p0, JniHandleOwnership.DoNotTransfer);
             __this.SetOnClusterInfoWindowClickListener (p0);
+        }
+
+        [Register ("setOnClusterInfoWindowClickListener", "(Lcom/google/maps/android/clustering/ClusterManager$OnClusterInfoWindowClickListener;)V", "GetSetOnClusterInfoWindowClickListener_Lcom_google_maps_android_clustering_ClusterManager_OnClusterInfoWindowClickListener_Handler")]
+        public virtual void SetOnClusterInfoWindowClickListener (ClusterManager.IOnClusterInfoWindowClickListener p0)
+        {
+            if (id_setOnClusterInfoWindowClickListener_Lcom_google_maps_android_clustering_ClusterManager_OnClusterInfoWindowClickListener_ == IntPtr.Zero)
+                id_setOnClusterInfoWindowClickListener_Lcom_google_maps_android_clustering_ClusterManager_OnClusterInfoWindowClickListener_ = JNIEnv.GetMethodID (class_ref, "setOnClusterInfoWindowClickListener", "(Lcom/google/maps/android/clustering/ClusterManager$OnClusterInfoWindowClickListener;)V");
+            try {
+                if (GetType () == ThresholdType)
+                    JNIEnv.CallVoidMethod (Handle, id_setOnClusterInfoWindowClickListener_Lcom_google_maps_android_clustering_ClusterManager_OnClusterInfoWindowClickListener_, new JValue (p0));
+                else
+                    JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setOnClusterInfoWindowClickListener", "(Lcom/google/maps/android/clustering/ClusterManager$OnClusterInfoWindowClickListener;)V"), new JValue (p0));
+            } finally {
+            }
+        }
+
+        WeakReference weak_implementor_SetOnClusterInfoWindowClickListener;
+
+        public event EventHandler<ClusterManager.ClusterInfoWindowClickEventArgs> ClusterInfoWindowClick {
+            add {
+                global::Java.Interop.EventHelper.AddEventHandler<ClusterManager.IOnClusterInfoWindowClickListener, ClusterManager.IOnClusterInfoWindowClickListenerImplementor>(
+                        ref weak_implementor_SetOnClusterInfoWindowClickListener,
+                        __CreateIOnClusterInfoWindowClickListenerImplementor,
+                        SetOnClusterInfoWindowClickListener,
+                        __h => __h.Handler += value);
+            }
+            remove {
+                global::Java.Interop.EventHelper.RemoveEventHandler<ClusterManager.IOnClusterInfoWindowClickListener, ClusterManager.IOnClusterInfoWindowClickListenerImplementor>(
+                        ref weak_implementor_SetOnClusterInfoWindowClickListener,
+                        ClusterManager.IOnClusterInfoWindowClickListenerImplementor.__IsEmpty,
+                        __v => SetOnClusterInfoWindowClickListener (null),
+                        __h => __h.Handler -= value);
+            }
+        }
+
+        ClusterManager.IOnClusterInfoWindowClickListenerImplementor __CreateIOnClusterInfoWindowClickListenerImplementor ()
+        {
+            return new ClusterManager.IOnClusterInfoWindowClickListenerImplementor (this);
         }
 
         static Delegate GetSetOnClusterItemClickListener_Lcom_google_maps_android_clustering_ClusterManager_OnClusterItemClickListener_Handler ()
@@ -466,6 +720,44 @@ namespace Com.Google.Maps.Android.Clustering
             __this.SetOnClusterItemClickListener (p0);
         }
 
+        [Register ("setOnClusterItemClickListener", "(Lcom/google/maps/android/clustering/ClusterManager$OnClusterItemClickListener;)V", "GetSetOnClusterItemClickListener_Lcom_google_maps_android_clustering_ClusterManager_OnClusterItemClickListener_Handler")]
+        public virtual void SetOnClusterItemClickListener (ClusterManager.IOnClusterItemClickListener p0)
+        {
+            if (id_setOnClusterItemClickListener_Lcom_google_maps_android_clustering_ClusterManager_OnClusterItemClickListener_ == IntPtr.Zero)
+                id_setOnClusterItemClickListener_Lcom_google_maps_android_clustering_ClusterManager_OnClusterItemClickListener_ = JNIEnv.GetMethodID (class_ref, "setOnClusterItemClickListener", "(Lcom/google/maps/android/clustering/ClusterManager$OnClusterItemClickListener;)V");
+            try {
+                if (GetType () == ThresholdType)
+                    JNIEnv.CallVoidMethod (Handle, id_setOnClusterItemClickListener_Lcom_google_maps_android_clustering_ClusterManager_OnClusterItemClickListener_, new JValue (p0));
+                else
+                    JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setOnClusterItemClickListener", "(Lcom/google/maps/android/clustering/ClusterManager$OnClusterItemClickListener;)V"), new JValue (p0));
+            } finally {
+            }
+        }
+
+        WeakReference weak_implementor_SetOnClusterItemClickListener;
+
+        public event EventHandler<ClusterManager.ClusterItemClickEventArgs> ClusterItemClick {
+            add {
+                global::Java.Interop.EventHelper.AddEventHandler<ClusterManager.IOnClusterItemClickListener, ClusterManager.IOnClusterItemClickListenerImplementor>(
+                        ref weak_implementor_SetOnClusterItemClickListener,
+                        __CreateIOnClusterItemClickListenerImplementor,
+                        SetOnClusterItemClickListener,
+                        __h => __h.Handler += value);
+            }
+            remove {
+                global::Java.Interop.EventHelper.RemoveEventHandler<ClusterManager.IOnClusterItemClickListener, ClusterManager.IOnClusterItemClickListenerImplementor>(
+                        ref weak_implementor_SetOnClusterItemClickListener,
+                        ClusterManager.IOnClusterItemClickListenerImplementor.__IsEmpty,
+                        __v => SetOnClusterItemClickListener (null),
+                        __h => __h.Handler -= value);
+            }
+        }
+
+        ClusterManager.IOnClusterItemClickListenerImplementor __CreateIOnClusterItemClickListenerImplementor ()
+        {
+            return new ClusterManager.IOnClusterItemClickListenerImplementor (this);
+        }
+
         static Delegate GetSetOnClusterItemInfoWindowClickListener_Lcom_google_maps_android_clustering_ClusterManager_OnClusterItemInfoWindowClickListener_Handler ()
         {
             if (cb_setOnClusterItemInfoWindowClickListener_Lcom_google_maps_android_clustering_ClusterManager_OnClusterItemInfoWindowClickListener_ == null)
@@ -478,6 +770,44 @@ namespace Com.Google.Maps.Android.Clustering
             ClusterManager __this = Java.Lang.Object.GetObject<ClusterManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
             ClusterManager.IOnClusterItemInfoWindowClickListener p0 = Java.Lang.Object.GetObject<ClusterManager.IOnClusterItemInfoWindowClickListener> (native_p0, JniHandleOwnership.DoNotTransfer);
             __this.SetOnClusterItemInfoWindowClickListener (p0);
+        }
+
+        [Register ("setOnClusterItemInfoWindowClickListener", "(Lcom/google/maps/android/clustering/ClusterManager$OnClusterItemInfoWindowClickListener;)V", "GetSetOnClusterItemInfoWindowClickListener_Lcom_google_maps_android_clustering_ClusterManager_OnClusterItemInfoWindowClickListener_Handler")]
+        public virtual void SetOnClusterItemInfoWindowClickListener (ClusterManager.IOnClusterItemInfoWindowClickListener p0)
+        {
+            if (id_setOnClusterItemInfoWindowClickListener_Lcom_google_maps_android_clustering_ClusterManager_OnClusterItemInfoWindowClickListener_ == IntPtr.Zero)
+                id_setOnClusterItemInfoWindowClickListener_Lcom_google_maps_android_clustering_ClusterManager_OnClusterItemInfoWindowClickListener_ = JNIEnv.GetMethodID (class_ref, "setOnClusterItemInfoWindowClickListener", "(Lcom/google/maps/android/clustering/ClusterManager$OnClusterItemInfoWindowClickListener;)V");
+            try {
+                if (GetType () == ThresholdType)
+                    JNIEnv.CallVoidMethod (Handle, id_setOnClusterItemInfoWindowClickListener_Lcom_google_maps_android_clustering_ClusterManager_OnClusterItemInfoWindowClickListener_, new JValue (p0));
+                else
+                    JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setOnClusterItemInfoWindowClickListener", "(Lcom/google/maps/android/clustering/ClusterManager$OnClusterItemInfoWindowClickListener;)V"), new JValue (p0));
+            } finally {
+            }
+        }
+
+        WeakReference weak_implementor_SetOnClusterItemInfoWindowClickListener;
+
+        public event EventHandler<ClusterManager.ClusterItemInfoWindowClickEventArgs> ClusterItemInfoWindowClick {
+            add {
+                global::Java.Interop.EventHelper.AddEventHandler<ClusterManager.IOnClusterItemInfoWindowClickListener, ClusterManager.IOnClusterItemInfoWindowClickListenerImplementor>(
+                        ref weak_implementor_SetOnClusterItemInfoWindowClickListener,
+                        __CreateIOnClusterItemInfoWindowClickListenerImplementor,
+                        SetOnClusterItemInfoWindowClickListener,
+                        __h => __h.Handler += value);
+            }
+            remove {
+                global::Java.Interop.EventHelper.RemoveEventHandler<ClusterManager.IOnClusterItemInfoWindowClickListener, ClusterManager.IOnClusterItemInfoWindowClickListenerImplementor>(
+                        ref weak_implementor_SetOnClusterItemInfoWindowClickListener,
+                        ClusterManager.IOnClusterItemInfoWindowClickListenerImplementor.__IsEmpty,
+                        __v => SetOnClusterItemInfoWindowClickListener (null),
+                        __h => __h.Handler -= value);
+            }
+        }
+
+        ClusterManager.IOnClusterItemInfoWindowClickListenerImplementor __CreateIOnClusterItemInfoWindowClickListenerImplementor ()
+        {
+            return new ClusterManager.IOnClusterItemInfoWindowClickListenerImplementor (this);
         }
 
         [Register ("com/google/maps/android/clustering/ClusterManager$OnClusterClickListener", DoNotGenerateAcw = true)]
@@ -555,6 +885,13 @@ namespace Com.Google.Maps.Android.Clustering
                 ICluster p0 = Java.Lang.Object.GetObject<ICluster> (native_p0, JniHandleOwnership.DoNotTransfer);
                 bool __ret = __this.OnClusterClick (p0);
                 return __ret;
+            }
+
+            public bool OnClusterClick (ICluster p0)
+            {
+                if (id_onClusterClick_Lcom_google_maps_android_clustering_Cluster_ == IntPtr.Zero)
+                    id_onClusterClick_Lcom_google_maps_android_clustering_Cluster_ = JNIEnv.GetMethodID (class_ref, "onClusterClick", "(Lcom/google/maps/android/clustering/Cluster;)Z");
+                return JNIEnv.CallBooleanMethod (Handle, id_onClusterClick_Lcom_google_maps_android_clustering_Cluster_, new JValue (p0));
             }
 
             /// <summary>
@@ -708,6 +1045,13 @@ namespace Com.Google.Maps.Android.Clustering
                 __this.OnClusterInfoWindowClick (p0);
             }
 
+            public void OnClusterInfoWindowClick (ICluster p0)
+            {
+                if (id_onClusterInfoWindowClick_Lcom_google_maps_android_clustering_Cluster_ == IntPtr.Zero)
+                    id_onClusterInfoWindowClick_Lcom_google_maps_android_clustering_Cluster_ = JNIEnv.GetMethodID (class_ref, "onClusterInfoWindowClick", "(Lcom/google/maps/android/clustering/Cluster;)V");
+                JNIEnv.CallVoidMethod (Handle, id_onClusterInfoWindowClick_Lcom_google_maps_android_clustering_Cluster_, new JValue (p0));
+            }
+
             /// <summary>
             /// The interface class used by Validate. It is resolved once at type initialization.
             /// </summary>
@@ -833,6 +1177,13 @@ namespace Com.Google.Maps.Android.Clustering
                 Java.Lang.Object p0 = Java.Lang.Object.GetObject<Java.Lang.Object> (native_p0, JniHandleOwnership.DoNotTransfer);
                 bool __ret = __this.OnClusterItemClick (p0);
                 return __ret;
+            }
+
+            public bool OnClusterItemClick (Java.Lang.Object p0)
+            {
+                if (id_onClusterItemClick_Lcom_google_maps_android_clustering_ClusterItem_ == IntPtr.Zero)
+                    id_onClusterItemClick_Lcom_google_maps_android_clustering_ClusterItem_ = JNIEnv.GetMethodID (class_ref, "onClusterItemClick", "(Lcom/google/maps/android/clustering/ClusterItem;)Z");
+                return JNIEnv.CallBooleanMethod (Handle, id_onClusterItemClick_Lcom_google_maps_android_clustering_ClusterItem_, new JValue (p0));
             }
 
             /// <summary>
@@ -969,6 +1320,13 @@ namespace Com.Google.Maps.Android.Clustering
                 // native_p0.
                 Java.Lang.Object p0 = Java.Lang.Object.GetObject<Java.Lang.Object> (native_p0, JniHandleOwnership.DoNotTransfer);
                 __this.OnClusterItemInfoWindowClick (p0);
+            }
+
+            public void OnClusterItemInfoWindowClick (Java.Lang.Object p0)
+            {
+                if (id_onClusterItemInfoWindowClick_Lcom_google_maps_android_clustering_ClusterItem_ == IntPtr.Zero)
+                    id_onClusterItemInfoWindowClick_Lcom_google_maps_android_clustering_ClusterItem_ = JNIEnv.GetMethodID (class_ref, "onClusterItemInfoWindowClick", "(Lcom/google/maps/android/clustering/ClusterItem;)V");
+                JNIEnv.CallVoidMethod (Handle, id_onClusterItemInfoWindowClick_Lcom_google_maps_android_clustering_ClusterItem_, new JValue (p0));
             }
 
             static IntPtr java_class_ref = JNIEnv.FindClass ("com/google/maps/android/clustering/ClusterManager$OnClusterItemInfoWindowClickListener");

@@ -442,6 +442,20 @@ namespace Com.Google.Maps.Android.Data
 				} finally {
 				}
 			}
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.google.maps.android.data']/class[@name='Layer']/method[@name='setMap' and count(parameter)=1 and parameter[1][@type='com.google.android.gms.maps.GoogleMap']]"
+			[Register ("setMap", "(Lcom/google/android/gms/maps/GoogleMap;)V", "GetSetMap_Lcom_google_android_gms_maps_GoogleMap_Handler")]
+			set {
+				if (id_setMap_Lcom_google_android_gms_maps_GoogleMap_ == IntPtr.Zero)
+					id_setMap_Lcom_google_android_gms_maps_GoogleMap_ = JNIEnv.GetMethodID (class_ref, "setMap", "(Lcom/google/android/gms/maps/GoogleMap;)V");
+				try {
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setMap_Lcom_google_android_gms_maps_GoogleMap_, new JValue (value));
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setMap", "(Lcom/google/android/gms/maps/GoogleMap;)V"), new JValue (value));
+				} finally {
+				}
+			}
 		}
 
 		/// <summary>
@@ -472,6 +486,25 @@ namespace Com.Google.Maps.Android.Data
 		/// Cached ID of Java addFeature. It starts at zero.
 		/// </summary>
 		static IntPtr id_addFeature_Lcom_google_maps_android_data_Feature_;
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.maps.android.data']/class[@name='Layer']/method[@name='addFeature' and count(parameter)=1 and parameter[1][@type='com.google.maps.android.data.Feature']]"
+		/// <summary>
+		/// Adds the feature to the layer and draws it when the layer is on the map.
+		/// </summary>
+		[Register ("addFeature", "(Lcom/google/maps/android/data/Feature;)V", "GetAddFeature_Lcom_google_maps_android_data_Feature_Handler")]
+		protected virtual unsafe void AddFeature (global::Com.Google.Maps.Android.Data.Feature p0)
+		{
+			if (id_addFeature_Lcom_google_maps_android_data_Feature_ == IntPtr.Zero)
+				id_addFeature_Lcom_google_maps_android_data_Feature_ = JNIEnv.GetMethodID (class_ref, "addFeature", "(Lcom/google/maps/android/data/Feature;)V");
+			try {
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_addFeature_Lcom_google_maps_android_data_Feature_, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "addFeature", "(Lcom/google/maps/android/data/Feature;)V"), new JValue (p0));
+			} finally {
+			}
+		}
 
 		/// <summary>
 		/// Delegate cache for the GeoJSON rendering callback.
@@ -587,6 +620,25 @@ namespace Com.Google.Maps.Android.Data
 		/// </summary>
 		static IntPtr id_getContainerFeature_Ljava_lang_Object_;
 
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.maps.android.data']/class[@name='Layer']/method[@name='getContainerFeature' and count(parameter)=1 and parameter[1][@type='java.lang.Object']]"
+		/// <summary>
+		/// Returns the feature of the container that drew the given map object (a Marker, Polyline, Polygon or GroundOverlay), or null.
+		/// </summary>
+		[Register ("getContainerFeature", "(Ljava/lang/Object;)Lcom/google/maps/android/data/Feature;", "GetGetContainerFeature_Ljava_lang_Object_Handler")]
+		public virtual unsafe global::Com.Google.Maps.Android.Data.Feature GetContainerFeature (global::Java.Lang.Object p0)
+		{
+			if (id_getContainerFeature_Ljava_lang_Object_ == IntPtr.Zero)
+				id_getContainerFeature_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "getContainerFeature", "(Ljava/lang/Object;)Lcom/google/maps/android/data/Feature;");
+			try {
+
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Com.Google.Maps.Android.Data.Feature> (JNIEnv.CallObjectMethod (Handle, id_getContainerFeature_Ljava_lang_Object_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::Com.Google.Maps.Android.Data.Feature> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getContainerFeature", "(Ljava/lang/Object;)Lcom/google/maps/android/data/Feature;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
+
 		/// <summary>
 		/// Delegate cache for the feature lookup callback.
 		/// </summary>
@@ -617,6 +669,25 @@ namespace Com.Google.Maps.Android.Data
 		/// </summary>
 		static IntPtr id_getFeature_Ljava_lang_Object_;
 
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.maps.android.data']/class[@name='Layer']/method[@name='getFeature' and count(parameter)=1 and parameter[1][@type='java.lang.Object']]"
+		/// <summary>
+		/// Returns the feature that drew the given map object (a Marker, Polyline, Polygon or GroundOverlay), or null.
+		/// </summary>
+		[Register ("getFeature", "(Ljava/lang/Object;)Lcom/google/maps/android/data/Feature;", "GetGetFeature_Ljava_lang_Object_Handler")]
+		public virtual unsafe global::Com.Google.Maps.Android.Data.Feature GetFeature (global::Java.Lang.Object p0)
+		{
+			if (id_getFeature_Ljava_lang_Object_ == IntPtr.Zero)
+				id_getFeature_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "getFeature", "(Ljava/lang/Object;)Lcom/google/maps/android/data/Feature;");
+			try {
+
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Com.Google.Maps.Android.Data.Feature> (JNIEnv.CallObjectMethod (Handle, id_getFeature_Ljava_lang_Object_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::Com.Google.Maps.Android.Data.Feature> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getFeature", "(Ljava/lang/Object;)Lcom/google/maps/android/data/Feature;"), new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
+
 		/// <summary>
 		/// Delegate cache for the remove-feature callback.
 		/// </summary>
@@ -645,6 +716,25 @@ namespace Com.Google.Maps.Android.Data
 		/// Cached ID of Java removeFeature.
 		/// </summary>
 		static IntPtr id_removeFeature_Lcom_google_maps_android_data_Feature_;
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.maps.android.data']/class[@name='Layer']/method[@name='removeFeature' and count(parameter)=1 and parameter[1][@type='com.google.maps.android.data.Feature']]"
+		/// <summary>
+		/// Takes the feature out of the layer and off the map.
+		/// </summary>
+		[Register ("removeFeature", "(Lcom/google/maps/android/data/Feature;)V", "GetRemoveFeature_Lcom_google_maps_android_data_Feature_Handler")]
+		protected virtual unsafe void RemoveFeature (global::Com.Google.Maps.Android.Data.Feature p0)
+		{
+			if (id_removeFeature_Lcom_google_maps_android_data_Feature_ == IntPtr.Zero)
+				id_removeFeature_Lcom_google_maps_android_data_Feature_ = JNIEnv.GetMethodID (class_ref, "removeFeature", "(Lcom/google/maps/android/data/Feature;)V");
+			try {
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_removeFeature_Lcom_google_maps_android_data_Feature_, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "removeFeature", "(Lcom/google/maps/android/data/Feature;)V"), new JValue (p0));
+			} finally {
+			}
+		}
 
 		/// <summary>
 		/// Delegate cache for the remove-from-map callback.
@@ -762,6 +852,25 @@ namespace Com.Google.Maps.Android.Data
 		/// </summary>
 		static IntPtr id_setOnFeatureClickListener_Lcom_google_maps_android_data_Layer_OnFeatureClickListener_;
 
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.maps.android.data']/class[@name='Layer']/method[@name='setOnFeatureClickListener' and count(parameter)=1 and parameter[1][@type='com.google.maps.android.data.Layer.OnFeatureClickListener']]"
+		/// <summary>
+		/// Sets the one listener told of clicks on this layer's features; null clears it. The FeatureClick event installs its own listener through here.
+		/// </summary>
+		[Register ("setOnFeatureClickListener", "(Lcom/google/maps/android/data/Layer$OnFeatureClickListener;)V", "GetSetOnFeatureClickListener_Lcom_google_maps_android_data_Layer_OnFeatureClickListener_Handler")]
+		public virtual unsafe void SetOnFeatureClickListener (global::Com.Google.Maps.Android.Data.Layer.IOnFeatureClickListener p0)
+		{
+			if (id_setOnFeatureClickListener_Lcom_google_maps_android_data_Layer_OnFeatureClickListener_ == IntPtr.Zero)
+				id_setOnFeatureClickListener_Lcom_google_maps_android_data_Layer_OnFeatureClickListener_ = JNIEnv.GetMethodID (class_ref, "setOnFeatureClickListener", "(Lcom/google/maps/android/data/Layer$OnFeatureClickListener;)V");
+			try {
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setOnFeatureClickListener_Lcom_google_maps_android_data_Layer_OnFeatureClickListener_, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setOnFeatureClickListener", "(Lcom/google/maps/android/data/Layer$OnFeatureClickListener;)V"), new JValue (p0));
+			} finally {
+			}
+		}
+
 		/// <summary>
 		/// Delegate cache for the store-renderer callback.
 		/// </summary>
@@ -789,6 +898,25 @@ namespace Com.Google.Maps.Android.Data
 		/// Cached ID of Java storeRenderer.
 		/// </summary>
 		static IntPtr id_storeRenderer_Lcom_google_maps_android_data_Renderer_;
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.maps.android.data']/class[@name='Layer']/method[@name='storeRenderer' and count(parameter)=1 and parameter[1][@type='com.google.maps.android.data.Renderer']]"
+		/// <summary>
+		/// Keeps the renderer that this layer draws through.
+		/// </summary>
+		[Register ("storeRenderer", "(Lcom/google/maps/android/data/Renderer;)V", "GetStoreRenderer_Lcom_google_maps_android_data_Renderer_Handler")]
+		protected virtual unsafe void StoreRenderer (global::Com.Google.Maps.Android.Data.Renderer p0)
+		{
+			if (id_storeRenderer_Lcom_google_maps_android_data_Renderer_ == IntPtr.Zero)
+				id_storeRenderer_Lcom_google_maps_android_data_Renderer_ = JNIEnv.GetMethodID (class_ref, "storeRenderer", "(Lcom/google/maps/android/data/Renderer;)V");
+			try {
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_storeRenderer_Lcom_google_maps_android_data_Renderer_, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "storeRenderer", "(Lcom/google/maps/android/data/Renderer;)V"), new JValue (p0));
+			} finally {
+			}
+		}
 
 		/// <summary>
 		/// The third Register argument names the invoker type used to wrap Java objects that
@@ -903,6 +1031,13 @@ namespace Com.Google.Maps.Android.Data
 			/// Per-instance slot for the onFeatureClick method ID. It starts at zero.
 			/// </summary>
 			IntPtr id_onFeatureClick_Lcom_google_maps_android_data_Feature_;
+
+			public unsafe void OnFeatureClick (global::Com.Google.Maps.Android.Data.Feature p0)
+			{
+				if (id_onFeatureClick_Lcom_google_maps_android_data_Feature_ == IntPtr.Zero)
+					id_onFeatureClick_Lcom_google_maps_android_data_Feature_ = JNIEnv.GetMethodID (class_ref, "onFeatureClick", "(Lcom/google/maps/android/data/Feature;)V");
+				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onFeatureClick_Lcom_google_maps_android_data_Feature_, new JValue (p0));
+			}
 
 		}
 

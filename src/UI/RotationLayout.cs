@@ -42,6 +42,75 @@ namespace Com.Google.Maps.Android.UI
 		{
 		}
 
+		[Register (".ctor", "(Landroid/content/Context;)V", "")]
+		public unsafe RotationLayout (global::Android.Content.Context context) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			JValue[] __args = new JValue[] { new JValue (context) };
+			if (GetType () != typeof (RotationLayout)) {
+				SetHandle (
+						global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Landroid/content/Context;)V", __args),
+						JniHandleOwnership.TransferLocalRef);
+				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Landroid/content/Context;)V", __args);
+				return;
+			}
+
+			if (id_ctor_Landroid_content_Context_ == IntPtr.Zero)
+				id_ctor_Landroid_content_Context_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroid/content/Context;)V");
+			SetHandle (
+					global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_content_Context_, __args),
+					JniHandleOwnership.TransferLocalRef);
+			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_content_Context_, __args);
+		}
+
+		[Register (".ctor", "(Landroid/content/Context;Landroid/util/AttributeSet;)V", "")]
+		public unsafe RotationLayout (global::Android.Content.Context context, global::Android.Util.IAttributeSet attrs) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			JValue[] __args = new JValue[] { new JValue (context), new JValue (attrs) };
+			if (GetType () != typeof (RotationLayout)) {
+				SetHandle (
+						global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Landroid/content/Context;Landroid/util/AttributeSet;)V", __args),
+						JniHandleOwnership.TransferLocalRef);
+				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Landroid/content/Context;Landroid/util/AttributeSet;)V", __args);
+				return;
+			}
+
+			if (id_ctor_Landroid_content_Context_Landroid_util_AttributeSet_ == IntPtr.Zero)
+				id_ctor_Landroid_content_Context_Landroid_util_AttributeSet_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroid/content/Context;Landroid/util/AttributeSet;)V");
+			SetHandle (
+					global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_content_Context_Landroid_util_AttributeSet_, __args),
+					JniHandleOwnership.TransferLocalRef);
+			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_content_Context_Landroid_util_AttributeSet_, __args);
+		}
+
+		[Register (".ctor", "(Landroid/content/Context;Landroid/util/AttributeSet;I)V", "")]
+		public unsafe RotationLayout (global::Android.Content.Context context, global::Android.Util.IAttributeSet attrs, int defStyle) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			JValue[] __args = new JValue[] { new JValue (context), new JValue (attrs), new JValue (defStyle) };
+			if (GetType () != typeof (RotationLayout)) {
+				SetHandle (
+						global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Landroid/content/Context;Landroid/util/AttributeSet;I)V", __args),
+						JniHandleOwnership.TransferLocalRef);
+				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Landroid/content/Context;Landroid/util/AttributeSet;I)V", __args);
+				return;
+			}
+
+			if (id_ctor_Landroid_content_Context_Landroid_util_AttributeSet_I == IntPtr.Zero)
+				id_ctor_Landroid_content_Context_Landroid_util_AttributeSet_I = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroid/content/Context;Landroid/util/AttributeSet;I)V");
+			SetHandle (
+					global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_content_Context_Landroid_util_AttributeSet_I, __args),
+					JniHandleOwnership.TransferLocalRef);
+			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_content_Context_Landroid_util_AttributeSet_I, __args);
+		}
+
 		static Delegate cb_dispatchDraw_Landroid_graphics_Canvas_;
 		static IntPtr id_dispatchDraw_Landroid_graphics_Canvas_;
 
@@ -63,6 +132,17 @@ namespace Com.Google.Maps.Android.UI
 			__this.DispatchDraw (p0);
 		}
 
+		[Register ("dispatchDraw", "(Landroid/graphics/Canvas;)V", "GetDispatchDraw_Landroid_graphics_Canvas_Handler")]
+		protected virtual unsafe void DispatchDraw (Canvas p0)
+		{
+			if (id_dispatchDraw_Landroid_graphics_Canvas_ == IntPtr.Zero)
+				id_dispatchDraw_Landroid_graphics_Canvas_ = JNIEnv.GetMethodID (class_ref, "dispatchDraw", "(Landroid/graphics/Canvas;)V");
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod (Handle, id_dispatchDraw_Landroid_graphics_Canvas_, new JValue (p0));
+			else
+				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "dispatchDraw", "(Landroid/graphics/Canvas;)V"), new JValue (p0));
+		}
+
 		static Delegate cb_setViewRotation_I;
 		static IntPtr id_setViewRotation_I;
 
@@ -77,6 +157,17 @@ namespace Com.Google.Maps.Android.UI
 		{
 			RotationLayout __this = Java.Lang.Object.GetObject<RotationLayout> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.SetViewRotation (p0);
+		}
+
+		[Register ("setViewRotation", "(I)V", "GetSetViewRotation_IHandler")]
+		public virtual unsafe void SetViewRotation (int p0)
+		{
+			if (id_setViewRotation_I == IntPtr.Zero)
+				id_setViewRotation_I = JNIEnv.GetMethodID (class_ref, "setViewRotation", "(I)V");
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod (Handle, id_setViewRotation_I, new JValue (p0));
+			else
+				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setViewRotation", "(I)V"), new JValue (p0));
 		}
 	}
 }

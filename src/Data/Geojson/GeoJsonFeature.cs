@@ -689,5 +689,23 @@ namespace Com.Google.Maps.Android.Data.Geojson {
 		/// Cache slot for the update method's ID, shared by all instances.
 		/// </summary>
 		static IntPtr id_update_Ljava_util_Observable_Ljava_lang_Object_;
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.maps.android.data.geojson']/class[@name='GeoJsonFeature']/method[@name='update' and count(parameter)=2 and parameter[1][@type='java.util.Observable'] and parameter[2][@type='java.lang.Object']]"
+		/// <summary>
+		/// java.util.Observer.update: the feature hears here that one of its styles changed.
+		/// </summary>
+		[Register ("update", "(Ljava/util/Observable;Ljava/lang/Object;)V", "GetUpdate_Ljava_util_Observable_Ljava_lang_Object_Handler")]
+		public virtual unsafe void Update (global::Java.Util.Observable p0, global::Java.Lang.Object p1)
+		{
+			if (id_update_Ljava_util_Observable_Ljava_lang_Object_ == IntPtr.Zero)
+				id_update_Ljava_util_Observable_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "update", "(Ljava/util/Observable;Ljava/lang/Object;)V");
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_update_Ljava_util_Observable_Ljava_lang_Object_, new JValue (p0), new JValue (p1));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "update", "(Ljava/util/Observable;Ljava/lang/Object;)V"), new JValue (p0), new JValue (p1));
+			} finally {
+			}
+		}
 	}
 }

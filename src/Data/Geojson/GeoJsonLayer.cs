@@ -78,6 +78,14 @@ namespace Com.Google.Maps.Android.Data.Geojson
 			return JNIEnv.ToLocalJniHandle(__this.BoundingBox);
 		}
 
+		/// <summary>
+		/// The GeoJSON layer's click listener; its one method, onFeatureClick, comes from
+		/// Layer.OnFeatureClickListener, which the Java interface extends.
+		/// </summary>
+		[Register ("com/google/maps/android/data/geojson/GeoJsonLayer$GeoJsonOnFeatureClickListener", "", "Com.Google.Maps.Android.Data.Geojson.GeoJsonLayer/IGeoJsonOnFeatureClickListenerInvoker")]
+		public interface IGeoJsonOnFeatureClickListener : global::Com.Google.Maps.Android.Data.Layer.IOnFeatureClickListener {
+		}
+
 		[Register("com/google/maps/android/data/geojson/GeoJsonLayer$GeoJsonOnFeatureClickListener", DoNotGenerateAcw = true)]
 		internal partial class IGeoJsonOnFeatureClickListenerInvoker : Java.Lang.Object, IGeoJsonOnFeatureClickListener, Layer.IOnFeatureClickListener
 		{
@@ -154,6 +162,13 @@ namespace Com.Google.Maps.Android.Data.Geojson
 				((Layer.IOnFeatureClickListener) __this).OnFeatureClick (p0);
 			}
 
+			public unsafe void OnFeatureClick (global::Com.Google.Maps.Android.Data.Feature p0)
+			{
+				if (id_onFeatureClick_Lcom_google_maps_android_data_Feature_ == IntPtr.Zero)
+					id_onFeatureClick_Lcom_google_maps_android_data_Feature_ = JNIEnv.GetMethodID (class_ref, "onFeatureClick", "(Lcom/google/maps/android/data/Feature;)V");
+				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onFeatureClick_Lcom_google_maps_android_data_Feature_, new JValue (p0));
+			}
+
 		}
 
 		static Delegate cb_addFeature_Lcom_google_maps_android_data_geojson_GeoJsonFeature_;
@@ -172,6 +187,23 @@ namespace Com.Google.Maps.Android.Data.Geojson
 			GeoJsonLayer __this = Java.Lang.Object.GetObject<GeoJsonLayer>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			GeoJsonFeature p0 = Java.Lang.Object.GetObject<GeoJsonFeature>(native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.AddFeature(p0);
+		}
+
+		/// <summary>
+		/// Adds the feature to the layer, and draws it at once when the layer is on the map.
+		/// </summary>
+		[Register ("addFeature", "(Lcom/google/maps/android/data/geojson/GeoJsonFeature;)V", "GetAddFeature_Lcom_google_maps_android_data_geojson_GeoJsonFeature_Handler")]
+		public virtual unsafe void AddFeature (GeoJsonFeature p0)
+		{
+			if (id_addFeature_Lcom_google_maps_android_data_geojson_GeoJsonFeature_ == IntPtr.Zero)
+				id_addFeature_Lcom_google_maps_android_data_geojson_GeoJsonFeature_ = JNIEnv.GetMethodID (class_ref, "addFeature", "(Lcom/google/maps/android/data/geojson/GeoJsonFeature;)V");
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_addFeature_Lcom_google_maps_android_data_geojson_GeoJsonFeature_, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "addFeature", "(Lcom/google/maps/android/data/geojson/GeoJsonFeature;)V"), new JValue (p0));
+			} finally {
+			}
 		}
 
 		static Delegate cb_addLayerToMap;
@@ -227,6 +259,23 @@ namespace Com.Google.Maps.Android.Data.Geojson
 			GeoJsonLayer __this = Java.Lang.Object.GetObject<GeoJsonLayer>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			GeoJsonFeature p0 = Java.Lang.Object.GetObject<GeoJsonFeature>(native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.RemoveFeature(p0);
+		}
+
+		/// <summary>
+		/// Takes the feature out of the layer and off the map.
+		/// </summary>
+		[Register ("removeFeature", "(Lcom/google/maps/android/data/geojson/GeoJsonFeature;)V", "GetRemoveFeature_Lcom_google_maps_android_data_geojson_GeoJsonFeature_Handler")]
+		public virtual unsafe void RemoveFeature (GeoJsonFeature p0)
+		{
+			if (id_removeFeature_Lcom_google_maps_android_data_geojson_GeoJsonFeature_ == IntPtr.Zero)
+				id_removeFeature_Lcom_google_maps_android_data_geojson_GeoJsonFeature_ = JNIEnv.GetMethodID (class_ref, "removeFeature", "(Lcom/google/maps/android/data/geojson/GeoJsonFeature;)V");
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_removeFeature_Lcom_google_maps_android_data_geojson_GeoJsonFeature_, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "removeFeature", "(Lcom/google/maps/android/data/geojson/GeoJsonFeature;)V"), new JValue (p0));
+			} finally {
+			}
 		}
 	}
 }

@@ -75,6 +75,24 @@ namespace Com.Google.Maps.Android.Data.Geojson
 
 		static IntPtr id_addFeature_Lcom_google_maps_android_data_geojson_GeoJsonFeature_;
 
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.maps.android.data.geojson']/class[@name='GeoJsonRenderer']/method[@name='addFeature' and count(parameter)=1 and parameter[1][@type='com.google.maps.android.data.geojson.GeoJsonFeature']]"
+		/// <summary>
+		/// Keeps the feature and draws it when the layer is on the map.
+		/// </summary>
+		[Register ("addFeature", "(Lcom/google/maps/android/data/geojson/GeoJsonFeature;)V", "GetAddFeature_Lcom_google_maps_android_data_geojson_GeoJsonFeature_Handler")]
+		public virtual unsafe void AddFeature (global::Com.Google.Maps.Android.Data.Geojson.GeoJsonFeature p0)
+		{
+			if (id_addFeature_Lcom_google_maps_android_data_geojson_GeoJsonFeature_ == IntPtr.Zero)
+				id_addFeature_Lcom_google_maps_android_data_geojson_GeoJsonFeature_ = JNIEnv.GetMethodID (class_ref, "addFeature", "(Lcom/google/maps/android/data/geojson/GeoJsonFeature;)V");
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_addFeature_Lcom_google_maps_android_data_geojson_GeoJsonFeature_, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "addFeature", "(Lcom/google/maps/android/data/geojson/GeoJsonFeature;)V"), new JValue (p0));
+			} finally {
+			}
+		}
+
 		static Delegate cb_addLayerToMap;
 #pragma warning disable 0169
 		/// <summary>
@@ -142,6 +160,24 @@ namespace Com.Google.Maps.Android.Data.Geojson
 
 		static IntPtr id_removeFeature_Lcom_google_maps_android_data_geojson_GeoJsonFeature_;
 
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.maps.android.data.geojson']/class[@name='GeoJsonRenderer']/method[@name='removeFeature' and count(parameter)=1 and parameter[1][@type='com.google.maps.android.data.geojson.GeoJsonFeature']]"
+		/// <summary>
+		/// Forgets the feature and takes what was drawn for it off the map.
+		/// </summary>
+		[Register ("removeFeature", "(Lcom/google/maps/android/data/geojson/GeoJsonFeature;)V", "GetRemoveFeature_Lcom_google_maps_android_data_geojson_GeoJsonFeature_Handler")]
+		public virtual unsafe void RemoveFeature (global::Com.Google.Maps.Android.Data.Geojson.GeoJsonFeature p0)
+		{
+			if (id_removeFeature_Lcom_google_maps_android_data_geojson_GeoJsonFeature_ == IntPtr.Zero)
+				id_removeFeature_Lcom_google_maps_android_data_geojson_GeoJsonFeature_ = JNIEnv.GetMethodID (class_ref, "removeFeature", "(Lcom/google/maps/android/data/geojson/GeoJsonFeature;)V");
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_removeFeature_Lcom_google_maps_android_data_geojson_GeoJsonFeature_, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "removeFeature", "(Lcom/google/maps/android/data/geojson/GeoJsonFeature;)V"), new JValue (p0));
+			} finally {
+			}
+		}
+
 		static Delegate cb_removeLayerFromMap;
 #pragma warning disable 0169
 		static Delegate GetRemoveLayerFromMapHandler ()
@@ -205,5 +241,23 @@ namespace Com.Google.Maps.Android.Data.Geojson
 #pragma warning restore 0169
 
 		static IntPtr id_update_Ljava_util_Observable_Ljava_lang_Object_;
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.maps.android.data.geojson']/class[@name='GeoJsonRenderer']/method[@name='update' and count(parameter)=2 and parameter[1][@type='java.util.Observable'] and parameter[2][@type='java.lang.Object']]"
+		/// <summary>
+		/// java.util.Observer.update: a feature or a style that changed re-draws through here.
+		/// </summary>
+		[Register ("update", "(Ljava/util/Observable;Ljava/lang/Object;)V", "GetUpdate_Ljava_util_Observable_Ljava_lang_Object_Handler")]
+		public virtual unsafe void Update (global::Java.Util.Observable p0, global::Java.Lang.Object p1)
+		{
+			if (id_update_Ljava_util_Observable_Ljava_lang_Object_ == IntPtr.Zero)
+				id_update_Ljava_util_Observable_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "update", "(Ljava/util/Observable;Ljava/lang/Object;)V");
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_update_Ljava_util_Observable_Ljava_lang_Object_, new JValue (p0), new JValue (p1));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "update", "(Ljava/util/Observable;Ljava/lang/Object;)V"), new JValue (p0), new JValue (p1));
+			} finally {
+			}
+		}
 	}
 }

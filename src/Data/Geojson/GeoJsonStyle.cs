@@ -114,6 +114,11 @@ namespace Com.Google.Maps.Android.Data.Geojson
 					id_isVisible = JNIEnv.GetMethodID (class_ref, "isVisible", "()Z");
 				return JNIEnv.CallBooleanMethod (Handle, id_isVisible);
 			}
+			set {
+				if (id_setVisible_Z == IntPtr.Zero)
+					id_setVisible_Z = JNIEnv.GetMethodID (class_ref, "setVisible", "(Z)V");
+				JNIEnv.CallVoidMethod (Handle, id_setVisible_Z, new JValue (value));
+			}
 		}
 
 		static Delegate cb_getGeometryType;

@@ -32,7 +32,7 @@ namespace Com.Google.Maps.Android.Data.Kml
 		static IntPtr id_ctor;
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.google.maps.android.data.kml']/class[@name='KmlBoolean']/constructor[@name='KmlBoolean' and count(parameter)=0]"
 		[Register(".ctor", "()V", "")]
-		public KmlBoolean() : base(IntPtr.Zero, JniHandleOwnership.DontRetain)
+		public KmlBoolean() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A nonzero handle means the Java side already built this object and the peer is being
 			// attached to it, so no second Java object is made.

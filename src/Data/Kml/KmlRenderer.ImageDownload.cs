@@ -1,8 +1,8 @@
 using Android.Graphics;
 using Android.OS;
 using Android.Runtime;
-using Com.Google.Android.Gms.Maps;
-using Com.Google.Android.Gms.Maps.Model;
+using Android.Gms.Maps;
+using Android.Gms.Maps.Model;
 using Com.Google.Maps.Android.Data;
 using Com.Google.Maps.Android.Data.Geojson;
 using Com.Google.Maps.Android.Data.Kml;
@@ -324,6 +324,63 @@ namespace Com.Google.Maps.Android.Data.Kml {
                 Bitmap p0 = Java.Lang.Object.GetObject<Bitmap>(native_p0, JniHandleOwnership.DoNotTransfer);
                 __this.OnPostExecute(p0);
             }
+
+            /// <summary>
+            /// The AsyncTask's background step, reached through its Object[] form; the Java side
+            /// passes the URLs on to the String[] overload.
+            /// </summary>
+            [Register("doInBackground", "([Ljava/lang/Object;)Ljava/lang/Object;", "GetDoInBackground_arrayLjava_lang_Object_Handler")]
+            protected override Java.Lang.Object DoInBackground(params Java.Lang.Object[] native_parms) {
+                if (id_doInBackground_arrayLjava_lang_Object_ == IntPtr.Zero) {
+                    id_doInBackground_arrayLjava_lang_Object_ = JNIEnv.GetMethodID(class_ref, "doInBackground", "([Ljava/lang/Object;)Ljava/lang/Object;");
+                }
+                IntPtr native_p0 = JNIEnv.NewArray(native_parms);
+                try {
+                    if (GetType() == ThresholdType) {
+                        return Java.Lang.Object.GetObject<Java.Lang.Object>(JNIEnv.CallObjectMethod(Handle, id_doInBackground_arrayLjava_lang_Object_, new JValue(native_p0)), JniHandleOwnership.TransferLocalRef);
+                    }
+                    return Java.Lang.Object.GetObject<Java.Lang.Object>(JNIEnv.CallNonvirtualObjectMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "doInBackground", "([Ljava/lang/Object;)Ljava/lang/Object;"), new JValue(native_p0)), JniHandleOwnership.TransferLocalRef);
+                } finally {
+                    JNIEnv.DeleteLocalRef(native_p0);
+                }
+            }
+
+            /// <summary>
+            /// Downloads the image at the first URL and returns it, or null when it cannot be read.
+            /// </summary>
+            [Register("doInBackground", "([Ljava/lang/String;)Landroid/graphics/Bitmap;", "GetDoInBackground_arrayLjava_lang_String_Handler")]
+            protected virtual Bitmap DoInBackground(params string[] p0) {
+                if (id_doInBackground_arrayLjava_lang_String_ == IntPtr.Zero) {
+                    id_doInBackground_arrayLjava_lang_String_ = JNIEnv.GetMethodID(class_ref, "doInBackground", "([Ljava/lang/String;)Landroid/graphics/Bitmap;");
+                }
+                IntPtr native_p0 = JNIEnv.NewArray(p0);
+                try {
+                    if (GetType() == ThresholdType) {
+                        return Java.Lang.Object.GetObject<Bitmap>(JNIEnv.CallObjectMethod(Handle, id_doInBackground_arrayLjava_lang_String_, new JValue(native_p0)), JniHandleOwnership.TransferLocalRef);
+                    }
+                    return Java.Lang.Object.GetObject<Bitmap>(JNIEnv.CallNonvirtualObjectMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "doInBackground", "([Ljava/lang/String;)Landroid/graphics/Bitmap;"), new JValue(native_p0)), JniHandleOwnership.TransferLocalRef);
+                } finally {
+                    JNIEnv.DeleteLocalRef(native_p0);
+                }
+            }
+
+            /// <summary>
+            /// Puts the downloaded image on the map; a null bitmap leaves the map as it is.
+            /// </summary>
+            [Register("onPostExecute", "(Landroid/graphics/Bitmap;)V", "GetOnPostExecute_Landroid_graphics_Bitmap_Handler")]
+            protected virtual void OnPostExecute(Bitmap p0) {
+                if (id_onPostExecute_Landroid_graphics_Bitmap_ == IntPtr.Zero) {
+                    id_onPostExecute_Landroid_graphics_Bitmap_ = JNIEnv.GetMethodID(class_ref, "onPostExecute", "(Landroid/graphics/Bitmap;)V");
+                }
+                try {
+                    if (GetType() == ThresholdType) {
+                        JNIEnv.CallVoidMethod(Handle, id_onPostExecute_Landroid_graphics_Bitmap_, new JValue(p0));
+                    } else {
+                        JNIEnv.CallNonvirtualVoidMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "onPostExecute", "(Landroid/graphics/Bitmap;)V"), new JValue(p0));
+                    }
+                } finally {
+                }
+            }
         }
 
         [Register("com/google/maps/android/data/kml/KmlRenderer$MarkerIconImageDownload", DoNotGenerateAcw = true)]
@@ -403,6 +460,63 @@ namespace Com.Google.Maps.Android.Data.Kml {
                 MarkerIconImageDownload __this = Java.Lang.Object.GetObject<MarkerIconImageDownload>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
                 Bitmap p0 = Java.Lang.Object.GetObject<Bitmap>(native_p0, JniHandleOwnership.DoNotTransfer);
                 __this.OnPostExecute(p0);
+            }
+
+            /// <summary>
+            /// The AsyncTask's background step, reached through its Object[] form; the Java side
+            /// passes the URLs on to the String[] overload.
+            /// </summary>
+            [Register("doInBackground", "([Ljava/lang/Object;)Ljava/lang/Object;", "GetDoInBackground_arrayLjava_lang_Object_Handler")]
+            protected override Java.Lang.Object DoInBackground(params Java.Lang.Object[] native_parms) {
+                if (id_doInBackground_arrayLjava_lang_Object_ == IntPtr.Zero) {
+                    id_doInBackground_arrayLjava_lang_Object_ = JNIEnv.GetMethodID(class_ref, "doInBackground", "([Ljava/lang/Object;)Ljava/lang/Object;");
+                }
+                IntPtr native_p0 = JNIEnv.NewArray(native_parms);
+                try {
+                    if (GetType() == ThresholdType) {
+                        return Java.Lang.Object.GetObject<Java.Lang.Object>(JNIEnv.CallObjectMethod(Handle, id_doInBackground_arrayLjava_lang_Object_, new JValue(native_p0)), JniHandleOwnership.TransferLocalRef);
+                    }
+                    return Java.Lang.Object.GetObject<Java.Lang.Object>(JNIEnv.CallNonvirtualObjectMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "doInBackground", "([Ljava/lang/Object;)Ljava/lang/Object;"), new JValue(native_p0)), JniHandleOwnership.TransferLocalRef);
+                } finally {
+                    JNIEnv.DeleteLocalRef(native_p0);
+                }
+            }
+
+            /// <summary>
+            /// Downloads the image at the first URL and returns it, or null when it cannot be read.
+            /// </summary>
+            [Register("doInBackground", "([Ljava/lang/String;)Landroid/graphics/Bitmap;", "GetDoInBackground_arrayLjava_lang_String_Handler")]
+            protected virtual Bitmap DoInBackground(params string[] p0) {
+                if (id_doInBackground_arrayLjava_lang_String_ == IntPtr.Zero) {
+                    id_doInBackground_arrayLjava_lang_String_ = JNIEnv.GetMethodID(class_ref, "doInBackground", "([Ljava/lang/String;)Landroid/graphics/Bitmap;");
+                }
+                IntPtr native_p0 = JNIEnv.NewArray(p0);
+                try {
+                    if (GetType() == ThresholdType) {
+                        return Java.Lang.Object.GetObject<Bitmap>(JNIEnv.CallObjectMethod(Handle, id_doInBackground_arrayLjava_lang_String_, new JValue(native_p0)), JniHandleOwnership.TransferLocalRef);
+                    }
+                    return Java.Lang.Object.GetObject<Bitmap>(JNIEnv.CallNonvirtualObjectMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "doInBackground", "([Ljava/lang/String;)Landroid/graphics/Bitmap;"), new JValue(native_p0)), JniHandleOwnership.TransferLocalRef);
+                } finally {
+                    JNIEnv.DeleteLocalRef(native_p0);
+                }
+            }
+
+            /// <summary>
+            /// Puts the downloaded image on the map; a null bitmap leaves the map as it is.
+            /// </summary>
+            [Register("onPostExecute", "(Landroid/graphics/Bitmap;)V", "GetOnPostExecute_Landroid_graphics_Bitmap_Handler")]
+            protected virtual void OnPostExecute(Bitmap p0) {
+                if (id_onPostExecute_Landroid_graphics_Bitmap_ == IntPtr.Zero) {
+                    id_onPostExecute_Landroid_graphics_Bitmap_ = JNIEnv.GetMethodID(class_ref, "onPostExecute", "(Landroid/graphics/Bitmap;)V");
+                }
+                try {
+                    if (GetType() == ThresholdType) {
+                        JNIEnv.CallVoidMethod(Handle, id_onPostExecute_Landroid_graphics_Bitmap_, new JValue(p0));
+                    } else {
+                        JNIEnv.CallNonvirtualVoidMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "onPostExecute", "(Landroid/graphics/Bitmap;)V"), new JValue(p0));
+                    }
+                } finally {
+                }
             }
         }
     }

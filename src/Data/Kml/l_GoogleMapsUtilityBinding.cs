@@ -439,6 +439,27 @@ namespace Com.Google.Maps.Android.Data.Kml {
 		}
 
 		/// <summary>
+		/// Tells whether the KML document set the named style property (for example "outlineColor")
+		/// rather than leaving it at its default.
+		/// </summary>
+		[global::Android.Runtime.RegisterAttribute ("isStyleSet", "(Ljava/lang/String;)Z", "GetIsStyleSet_Ljava_lang_String_Handler")]
+		public virtual unsafe bool IsStyleSet (string p0)
+		{
+			if (id_isStyleSet_Ljava_lang_String_ == IntPtr.Zero)
+				id_isStyleSet_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "isStyleSet", "(Ljava/lang/String;)Z");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallBooleanMethod  (Handle, id_isStyleSet_Ljava_lang_String_, new JValue (native_p0));
+				else
+					return JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "isStyleSet", "(Ljava/lang/String;)Z"), new JValue (native_p0));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
+		/// <summary>
 		/// Callback and method-ID slots for setFill(boolean). The delegate is created once, on
 		/// first request.
 		/// </summary>
@@ -459,6 +480,24 @@ namespace Com.Google.Maps.Android.Data.Kml {
 		{
 			global::Com.Google.Maps.Android.Data.Kml.KmlStyle __this = global::Java.Lang.Object.GetObject<global::Com.Google.Maps.Android.Data.Kml.KmlStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.SetFill (p0);
+		}
+
+		/// <summary>
+		/// Sets whether polygons drawn with this style are filled; HasFill reads it back.
+		/// </summary>
+		[global::Android.Runtime.RegisterAttribute ("setFill", "(Z)V", "GetSetFill_ZHandler")]
+		public virtual unsafe void SetFill (bool p0)
+		{
+			if (id_setFill_Z == IntPtr.Zero)
+				id_setFill_Z = JNIEnv.GetMethodID (class_ref, "setFill", "(Z)V");
+			try {
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setFill_Z, new JValue (p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setFill", "(Z)V"), new JValue (p0));
+			} finally {
+			}
 		}
 	}
 }
