@@ -50,6 +50,14 @@ namespace Android.Runtime {
 
 		protected override object Invoke (MethodInfo targetMethod, object[] args)
 		{
+			if (targetMethod.DeclaringType.IsInstanceOfType (Peer)) {   // the peer implements the Java-side interface itself
+				try {
+					return targetMethod.Invoke (Peer, args);
+				} catch (TargetInvocationException e) when (e.InnerException != null) {
+					ExceptionDispatchInfo.Capture (e.InnerException).Throw ();
+					throw;
+				}
+			}
 			return Vm.Coerce (Vm.CallManaged (Peer, targetMethod.Name, Vm.SignatureOf (targetMethod), args ?? new object [0]), targetMethod.ReturnType);
 		}
 	}
@@ -262,10 +270,10 @@ namespace Android.Runtime {
 			var name = r != null && !r.DoNotGenerateAcw ? r.Name : "mono/" + managed.FullName.Replace ('.', '/').Replace ('+', '_');
 			var made = new JavaClass { Name = name, ManagedType = managed, Super = FindClass ("java/lang/Object") };
 			foreach (var i in managed.GetInterfaces ()) {
-				var ir = i.GetCustomAttribute<RegisterAttribute> (false);
+				var ir = i.GetCustomAttribute<RegisterAttribute> (false)?.Name ?? i.GetCustomAttribute<JavaClassAttribute> (false)?.Name;
 				if (ir == null)
 					continue;
-				try { made.Interfaces.Add (FindClass (ir.Name)); } catch (Java.Lang.NoClassDefFoundError) { }
+				try { made.Interfaces.Add (FindClass (ir)); } catch (Java.Lang.NoClassDefFoundError) { }
 			}
 			lock (gate) {
 				acwClasses [managed] = made;
