@@ -46,7 +46,10 @@ namespace com.google.maps.android.clustering.algo {
 		public ISet<Cluster> getClusters (double zoom)
 		{
 			double size = 256 * Math.Pow (2, zoom);
-			var points = items.Select (i => (item: i, at: i.getPosition ())).Select (p => (p.item, p.at, x: X (p.at) * size, y: Y (p.at) * size)).ToList ();
+			var points = items.Select (i => {
+				var at = i.getPosition ();
+				return (item: i, at, x: X (at) * size, y: Y (at) * size);
+			}).ToList ();
 			var taken = new HashSet<ClusterItem> ();
 			var clusters = new HashSet<Cluster> ();
 			foreach (var p in points) {
