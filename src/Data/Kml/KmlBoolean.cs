@@ -64,5 +64,18 @@ namespace Com.Google.Maps.Android.Data.Kml
 		}
 
 		static IntPtr id_parseBoolean_Ljava_lang_String_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.maps.android.data.kml']/class[@name='KmlBoolean']/method[@name='parseBoolean' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+		[Register ("parseBoolean", "(Ljava/lang/String;)Z", "")]
+		public static unsafe bool ParseBoolean (string p0)
+		{
+			if (id_parseBoolean_Ljava_lang_String_ == IntPtr.Zero)
+				id_parseBoolean_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "parseBoolean", "(Ljava/lang/String;)Z");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				return JNIEnv.CallStaticBooleanMethod (class_ref, id_parseBoolean_Ljava_lang_String_, new JValue (native_p0));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
 	}
 }

@@ -56,6 +56,62 @@ namespace Com.Google.Maps.Android.Data.Kml
 
 		static IntPtr id_ctor_Lcom_google_android_gms_maps_GoogleMap_ILandroid_content_Context_;
 		static IntPtr id_ctor_Lcom_google_android_gms_maps_GoogleMap_Ljava_io_InputStream_Landroid_content_Context_;
+
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.google.maps.android.data.kml']/class[@name='KmlLayer']/constructor[@name='KmlLayer' and count(parameter)=3 and parameter[1][@type='com.google.android.gms.maps.GoogleMap'] and parameter[2][@type='int'] and parameter[3][@type='android.content.Context']]"
+		[Register (".ctor", "(Lcom/google/android/gms/maps/GoogleMap;ILandroid/content/Context;)V", "")]
+		public unsafe KmlLayer (global::Android.Gms.Maps.GoogleMap p0, int p1, global::Android.Content.Context p2) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			JValue[] __args = new JValue[] { new JValue (p0), new JValue (p1), new JValue (p2) };
+			try {
+				if (GetType () != typeof (KmlLayer)) {
+					SetHandle (
+							global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Lcom/google/android/gms/maps/GoogleMap;ILandroid/content/Context;)V", __args),
+							JniHandleOwnership.TransferLocalRef);
+					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Lcom/google/android/gms/maps/GoogleMap;ILandroid/content/Context;)V", __args);
+					return;
+				}
+
+				if (id_ctor_Lcom_google_android_gms_maps_GoogleMap_ILandroid_content_Context_ == IntPtr.Zero)
+					id_ctor_Lcom_google_android_gms_maps_GoogleMap_ILandroid_content_Context_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lcom/google/android/gms/maps/GoogleMap;ILandroid/content/Context;)V");
+				SetHandle (
+						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Lcom_google_android_gms_maps_GoogleMap_ILandroid_content_Context_, __args),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lcom_google_android_gms_maps_GoogleMap_ILandroid_content_Context_, __args);
+			} finally {
+			}
+		}
+
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.google.maps.android.data.kml']/class[@name='KmlLayer']/constructor[@name='KmlLayer' and count(parameter)=3 and parameter[1][@type='com.google.android.gms.maps.GoogleMap'] and parameter[2][@type='java.io.InputStream'] and parameter[3][@type='android.content.Context']]"
+		[Register (".ctor", "(Lcom/google/android/gms/maps/GoogleMap;Ljava/io/InputStream;Landroid/content/Context;)V", "")]
+		public unsafe KmlLayer (global::Android.Gms.Maps.GoogleMap p0, global::System.IO.Stream p1, global::Android.Content.Context p2) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			IntPtr native_p1 = global::Android.Runtime.InputStreamAdapter.ToLocalJniHandle (p1);
+			JValue[] __args = new JValue[] { new JValue (p0), new JValue (native_p1), new JValue (p2) };
+			try {
+				if (GetType () != typeof (KmlLayer)) {
+					SetHandle (
+							global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Lcom/google/android/gms/maps/GoogleMap;Ljava/io/InputStream;Landroid/content/Context;)V", __args),
+							JniHandleOwnership.TransferLocalRef);
+					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Lcom/google/android/gms/maps/GoogleMap;Ljava/io/InputStream;Landroid/content/Context;)V", __args);
+					return;
+				}
+
+				if (id_ctor_Lcom_google_android_gms_maps_GoogleMap_Ljava_io_InputStream_Landroid_content_Context_ == IntPtr.Zero)
+					id_ctor_Lcom_google_android_gms_maps_GoogleMap_Ljava_io_InputStream_Landroid_content_Context_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lcom/google/android/gms/maps/GoogleMap;Ljava/io/InputStream;Landroid/content/Context;)V");
+				SetHandle (
+						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Lcom_google_android_gms_maps_GoogleMap_Ljava_io_InputStream_Landroid_content_Context_, __args),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lcom_google_android_gms_maps_GoogleMap_Ljava_io_InputStream_Landroid_content_Context_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
 		
 		public virtual unsafe global::Java.Lang.IIterable Containers {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.google.maps.android.data.kml']/class[@name='KmlLayer']/method[@name='getContainers' and count(parameter)=0]"

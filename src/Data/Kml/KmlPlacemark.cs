@@ -53,6 +53,37 @@ namespace Com.Google.Maps.Android.Data.Kml
 		}
 
 		static IntPtr id_ctor_Lcom_google_maps_android_data_Geometry_Ljava_lang_String_Lcom_google_maps_android_data_kml_KmlStyle_Ljava_util_HashMap_;
+
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.google.maps.android.data.kml']/class[@name='KmlPlacemark']/constructor[@name='KmlPlacemark' and count(parameter)=4 and parameter[1][@type='com.google.maps.android.data.Geometry'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='com.google.maps.android.data.kml.KmlStyle'] and parameter[4][@type='java.util.HashMap&lt;java.lang.String, java.lang.String&gt;']]"
+		[Register (".ctor", "(Lcom/google/maps/android/data/Geometry;Ljava/lang/String;Lcom/google/maps/android/data/kml/KmlStyle;Ljava/util/HashMap;)V", "")]
+		public unsafe KmlPlacemark (global::Com.Google.Maps.Android.Data.IGeometry p0, string p1, global::Com.Google.Maps.Android.Data.Kml.KmlStyle p2, global::System.Collections.Generic.IDictionary<string, string> p3) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			IntPtr native_p3 = global::Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (p3);
+			JValue[] __args = new JValue[] { new JValue (p0), new JValue (native_p1), new JValue (p2), new JValue (native_p3) };
+			try {
+				if (GetType () != typeof (KmlPlacemark)) {
+					SetHandle (
+							global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Lcom/google/maps/android/data/Geometry;Ljava/lang/String;Lcom/google/maps/android/data/kml/KmlStyle;Ljava/util/HashMap;)V", __args),
+							JniHandleOwnership.TransferLocalRef);
+					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Lcom/google/maps/android/data/Geometry;Ljava/lang/String;Lcom/google/maps/android/data/kml/KmlStyle;Ljava/util/HashMap;)V", __args);
+					return;
+				}
+
+				if (id_ctor_Lcom_google_maps_android_data_Geometry_Ljava_lang_String_Lcom_google_maps_android_data_kml_KmlStyle_Ljava_util_HashMap_ == IntPtr.Zero)
+					id_ctor_Lcom_google_maps_android_data_Geometry_Ljava_lang_String_Lcom_google_maps_android_data_kml_KmlStyle_Ljava_util_HashMap_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lcom/google/maps/android/data/Geometry;Ljava/lang/String;Lcom/google/maps/android/data/kml/KmlStyle;Ljava/util/HashMap;)V");
+				SetHandle (
+						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Lcom_google_maps_android_data_Geometry_Ljava_lang_String_Lcom_google_maps_android_data_kml_KmlStyle_Ljava_util_HashMap_, __args),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lcom_google_maps_android_data_Geometry_Ljava_lang_String_Lcom_google_maps_android_data_kml_KmlStyle_Ljava_util_HashMap_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+				JNIEnv.DeleteLocalRef (native_p3);
+			}
+		}
 		
 		public virtual unsafe global::Com.Google.Maps.Android.Data.Kml.KmlStyle InlineStyle {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.google.maps.android.data.kml']/class[@name='KmlPlacemark']/method[@name='getInlineStyle' and count(parameter)=0]"

@@ -36,5 +36,32 @@ namespace Com.Google.Maps.Android.Data.Kml
 
 		static IntPtr id_ctor_Lcom_google_android_gms_maps_model_LatLng_;
 
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.google.maps.android.data.kml']/class[@name='KmlPoint']/constructor[@name='KmlPoint' and count(parameter)=1 and parameter[1][@type='com.google.android.gms.maps.model.LatLng']]"
+		[Register (".ctor", "(Lcom/google/android/gms/maps/model/LatLng;)V", "")]
+		public unsafe KmlPoint (global::Android.Gms.Maps.Model.LatLng p0) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			JValue[] __args = new JValue[] { new JValue (p0) };
+			try {
+				if (GetType () != typeof (KmlPoint)) {
+					SetHandle (
+							global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Lcom/google/android/gms/maps/model/LatLng;)V", __args),
+							JniHandleOwnership.TransferLocalRef);
+					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Lcom/google/android/gms/maps/model/LatLng;)V", __args);
+					return;
+				}
+
+				if (id_ctor_Lcom_google_android_gms_maps_model_LatLng_ == IntPtr.Zero)
+					id_ctor_Lcom_google_android_gms_maps_model_LatLng_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lcom/google/android/gms/maps/model/LatLng;)V");
+				SetHandle (
+						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Lcom_google_android_gms_maps_model_LatLng_, __args),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lcom_google_android_gms_maps_model_LatLng_, __args);
+			} finally {
+			}
+		}
+
 	}
 }

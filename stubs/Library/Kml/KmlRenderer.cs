@@ -1,0 +1,204 @@
+// Stand-in for KmlRenderer, KmlContainer and the renderer's image downloads of the Java library
+// (com/google/maps/android/data/kml): a renderer holds a part of a KML document (its placemarks, ground overlays
+// and nested containers) and draws it on the map with its styles; a container (Document, Folder) is such a part
+// with its own id, properties and styles. Icons and ground-overlay images are read from an http: or file: URL.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using Android.Gms.Maps;
+using Android.Gms.Maps.Model;
+using Android.Graphics;
+using Android.Runtime;
+using com.google.maps.android.data;
+
+namespace com.google.maps.android.data.kml {
+
+	[JavaClass ("com/google/maps/android/data/kml/KmlRenderer")]
+	public partial class KmlRenderer : Renderer {
+		internal readonly List<KmlPlacemark> placemarks = new List<KmlPlacemark> ();
+		internal readonly List<KmlContainer> containers = new List<KmlContainer> ();
+		internal readonly List<KmlGroundOverlay> groundOverlays = new List<KmlGroundOverlay> ();
+		internal readonly Dictionary<string, KmlStyle> styles = new Dictionary<string, KmlStyle> ();   // by "#id"
+		readonly Dictionary<KmlGroundOverlay, GroundOverlay> overlaysDrawn = new Dictionary<KmlGroundOverlay, GroundOverlay> ();
+		readonly Dictionary<string, List<Marker>> markersByIcon = new Dictionary<string, List<Marker>> ();
+		readonly Dictionary<string, Bitmap> images = new Dictionary<string, Bitmap> ();
+		readonly HashSet<string> downloads = new HashSet<string> ();
+
+		internal KmlRenderer (GoogleMap map) : base (map) { }
+
+		public IEnumerable<KmlGroundOverlay> getGroundOverlays () => groundOverlays;
+
+		public bool hasNestedContainers () => containers.Count > 0;
+
+		public IEnumerable<KmlContainer> getNestedContainers () => containers;
+
+		/// <summary>Draws every placemark and ground overlay, its own and those of its containers.</summary>
+		public void addLayerToMap ()
+		{
+			setLayerVisibility (true);
+			Draw (this);
+		}
+
+		public void removeLayerFromMap ()
+		{
+			foreach (var p in drawn.Keys.ToList ())
+				RemoveDrawn (p);
+			foreach (var o in overlaysDrawn.Values)
+				o.Remove ();
+			overlaysDrawn.Clear ();
+			markersByIcon.Clear ();
+			setLayerVisibility (false);
+		}
+
+		void Draw (KmlRenderer node)
+		{
+			foreach (var p in node.placemarks)
+				if (!drawn.ContainsKey (p) && Visible (p.getProperty ("visibility")))
+					putFeatures (p, DrawGeometry (p, p.getGeometry (), p.Style));
+			foreach (var o in node.groundOverlays)
+				if (o.visible && o.imageUrl != null) {
+					if (images.ContainsKey (o.imageUrl))
+						DrawOverlay (o);
+					else if (downloads.Add (o.imageUrl))
+						new GroundOverlayImageDownload (this, o.imageUrl).execute (new object [] { o.imageUrl });
+				}
+			foreach (var c in node.containers)
+				if (Visible (c.properties.TryGetValue ("visibility", out var v) ? v : null))
+					Draw (c);
+		}
+
+		static bool Visible (string visibility) => visibility == null || KmlBoolean.parseBoolean (visibility);
+
+		object DrawGeometry (KmlPlacemark p, Geometry g, KmlStyle style)
+		{
+			var map = getMap ();
+			switch (g) {
+			case KmlPoint point:
+				var marker = map.AddMarker (style.getMarkerOptions ().SetPosition ((LatLng) point.getGeometryObject ())
+					.SetTitle (p.getProperty ("name")).SetSnippet (p.getProperty ("description")));
+				var url = style.getIconUrl ();
+				if (url != null) {
+					if (!markersByIcon.TryGetValue (url, out var list))
+						markersByIcon [url] = list = new List<Marker> ();
+					list.Add (marker);
+					if (images.TryGetValue (url, out var image))
+						marker.SetIcon (BitmapDescriptorFactory.FromBitmap (image));
+					else if (downloads.Add (url))
+						new MarkerIconImageDownload (this, url).execute (new object [] { url });
+				}
+				return marker;
+			case KmlLineString line:
+				return map.AddPolyline (style.getPolylineOptions ().AddAll ((IList<LatLng>) line.getGeometryObject ()).Clickable (true));
+			case KmlPolygon polygon:
+				var o = style.getPolygonOptions ().AddAll (polygon.getOuterBoundaryCoordinates ()).Clickable (true);
+				foreach (var hole in polygon.getInnerBoundaryCoordinates ())
+					o.AddHole (hole);
+				return map.AddPolygon (o);
+			case KmlMultiGeometry multi:
+				return ((IEnumerable<Geometry>) multi.getGeometryObject ()).Select (x => DrawGeometry (p, x, style)).ToList ();
+			}
+			return null;
+		}
+
+		void DrawOverlay (KmlGroundOverlay o)
+		{
+			if (!overlaysDrawn.ContainsKey (o))
+				overlaysDrawn [o] = getMap ().AddGroundOverlay (new GroundOverlayOptions ().InvokeImage (BitmapDescriptorFactory.FromBitmap (images [o.imageUrl]))
+					.PositionFromBounds (o.bounds).InvokeBearing (o.rotation).InvokeZIndex (o.drawOrder));
+		}
+
+		/// <summary>The image at an http: or file: URL, or null when it cannot be read.</summary>
+		static Bitmap Download (string url)
+		{
+			try {
+				var uri = new Uri (url);
+				if (uri.Scheme == "http" || uri.Scheme == "https") {
+					using var http = new HttpClient ();
+					using var s = http.GetStreamAsync (uri).GetAwaiter ().GetResult ();
+					return BitmapFactory.DecodeStream (s);
+				}
+				if (uri.IsFile) {
+					using var s = File.OpenRead (uri.LocalPath);
+					return BitmapFactory.DecodeStream (s);
+				}
+			} catch (Exception e) when (e is IOException || e is HttpRequestException || e is UriFormatException || e is UnauthorizedAccessException) {
+				Console.Error.WriteLine ("KmlRenderer: image download failed: " + url + ": " + e.Message);
+			}
+			return null;
+		}
+
+		[JavaClass ("com/google/maps/android/data/kml/KmlRenderer$MarkerIconImageDownload")]
+		public class MarkerIconImageDownload : global::android.os.AsyncTask {
+			readonly KmlRenderer renderer;
+			readonly string iconUrl;
+
+			public MarkerIconImageDownload (KmlRenderer renderer, string iconUrl)
+			{
+				this.renderer = renderer;
+				this.iconUrl = iconUrl;
+			}
+
+			protected override object doInBackground (object[] @params) => doInBackground (@params.Cast<string> ().ToArray ());
+
+			protected Bitmap doInBackground (string[] @params) => Download (@params [0]);
+
+			protected override void onPostExecute (object result) => onPostExecute ((Bitmap) result);
+
+			/// <summary>Gives every marker drawn with this icon the image; without one they keep the default marker.</summary>
+			protected void onPostExecute (Bitmap bitmap)
+			{
+				if (bitmap == null)
+					return;
+				renderer.images [iconUrl] = bitmap;
+				if (renderer.markersByIcon.TryGetValue (iconUrl, out var markers))
+					foreach (var m in markers)
+						m.SetIcon (BitmapDescriptorFactory.FromBitmap (bitmap));
+			}
+		}
+
+		[JavaClass ("com/google/maps/android/data/kml/KmlRenderer$GroundOverlayImageDownload")]
+		public class GroundOverlayImageDownload : global::android.os.AsyncTask {
+			readonly KmlRenderer renderer;
+			readonly string groundOverlayUrl;
+
+			public GroundOverlayImageDownload (KmlRenderer renderer, string groundOverlayUrl)
+			{
+				this.renderer = renderer;
+				this.groundOverlayUrl = groundOverlayUrl;
+			}
+
+			protected override object doInBackground (object[] @params) => doInBackground (@params.Cast<string> ().ToArray ());
+
+			protected Bitmap doInBackground (string[] @params) => Download (@params [0]);
+
+			protected override void onPostExecute (object result) => onPostExecute ((Bitmap) result);
+
+			/// <summary>Draws the ground overlays of this image; without one none is drawn.</summary>
+			protected void onPostExecute (Bitmap bitmap)
+			{
+				if (bitmap == null || !renderer.isLayerOnMap ())
+					return;
+				renderer.images [groundOverlayUrl] = bitmap;
+				foreach (var o in AllOverlays (renderer).Where (o => o.visible && o.imageUrl == groundOverlayUrl))
+					renderer.DrawOverlay (o);
+			}
+
+			static IEnumerable<KmlGroundOverlay> AllOverlays (KmlRenderer node) => node.groundOverlays.Concat (node.containers.SelectMany (AllOverlays));
+		}
+	}
+
+	/// <summary>A Document or Folder: its id and properties, its own styles, and what it holds.</summary>
+	[JavaClass ("com/google/maps/android/data/kml/KmlContainer")]
+	public class KmlContainer : KmlRenderer {
+		internal readonly string containerId;
+		internal readonly Dictionary<string, string> properties;
+
+		internal KmlContainer (GoogleMap map, string containerId, Dictionary<string, string> properties) : base (map)
+		{
+			this.containerId = containerId;
+			this.properties = properties;
+		}
+	}
+}
