@@ -25,7 +25,7 @@ namespace com.google.maps.android.data.kml {
 			storeRenderer (renderer);
 		}
 
-		public void addLayerToMap () => renderer.addLayerToMap ();
+		public override void addLayerToMap () => addKMLToMap ();
 
 		public bool hasPlacemarks () => renderer.placemarks.Count > 0;
 

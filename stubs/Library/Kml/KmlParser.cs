@@ -34,17 +34,18 @@ namespace com.google.maps.android.data.kml {
 				throw new Org.XmlPull.V1.XmlPullParserException ("Not a KML document: its root element is <" + doc.Root.Name.LocalName + ">");
 			var styleMaps = new Dictionary<string, string> ();
 			Read (doc.Root, root, root, styleMaps);
-			foreach (var p in Placemarks (root)) {
+			foreach (var p in AllPlacemarks (root)) {
 				var url = p.getStyleId ();
 				if (url != null && styleMaps.TryGetValue (url, out var normal))
 					url = normal;
 				if (url != null && root.styles.TryGetValue (url, out var s))
 					p.sharedStyle = s;
 			}
+			root.Collect ();
 		}
 
-		static IEnumerable<KmlPlacemark> Placemarks (KmlRenderer node) =>
-			node.placemarks.Concat (node.containers.SelectMany (Placemarks));
+		static IEnumerable<KmlPlacemark> AllPlacemarks (KmlRenderer node) =>
+			node.placemarks.Concat (node.containers.SelectMany (AllPlacemarks));
 
 		static void Read (XElement parent, KmlRenderer node, KmlRenderer root, Dictionary<string, string> styleMaps)
 		{

@@ -34,78 +34,73 @@ namespace com.google.maps.android.data.kml {
 
 		public IEnumerable<KmlContainer> getNestedContainers () => containers;
 
-		/// <summary>Draws every placemark and ground overlay, its own and those of its containers.</summary>
-		public void addLayerToMap ()
+		/// <summary>Takes in, as its features, the placemarks of this part and of its visible containers (once the document is read).</summary>
+		internal void Collect ()
 		{
-			setLayerVisibility (true);
-			Draw (this);
+			foreach (var p in Placemarks (this))
+				addFeature (p);
+			foreach (var c in containers)
+				c.Collect ();
 		}
 
-		public void removeLayerFromMap ()
+		static IEnumerable<KmlPlacemark> Placemarks (KmlRenderer node) =>
+			node.placemarks.Concat (node.containers.Where (c => Visible (c.properties.GetValueOrDefault ("visibility"))).SelectMany (Placemarks));
+
+		static IEnumerable<KmlGroundOverlay> Overlays (KmlRenderer node) =>
+			node.groundOverlays.Concat (node.containers.Where (c => Visible (c.properties.GetValueOrDefault ("visibility"))).SelectMany (Overlays));
+
+		static bool Visible (string visibility) => visibility == null || KmlBoolean.parseBoolean (visibility);
+
+		/// <summary>Draws every placemark and ground overlay, its own and those of its containers.</summary>
+		public override void addLayerToMap ()
 		{
-			foreach (var p in drawn.Keys.ToList ())
-				RemoveDrawn (p);
+			base.addLayerToMap ();
+			foreach (var o in Overlays (this).Where (o => o.visible && o.imageUrl != null))
+				if (images.ContainsKey (o.imageUrl))
+					DrawOverlay (o);
+				else if (downloads.Add (o.imageUrl))
+					new GroundOverlayImageDownload (this, o.imageUrl).execute (new object [] { o.imageUrl });
+		}
+
+		public override void removeLayerFromMap ()
+		{
+			base.removeLayerFromMap ();
 			foreach (var o in overlaysDrawn.Values)
 				o.Remove ();
 			overlaysDrawn.Clear ();
 			markersByIcon.Clear ();
-			setLayerVisibility (false);
 		}
 
-		void Draw (KmlRenderer node)
-		{
-			foreach (var p in node.placemarks)
-				if (!drawn.ContainsKey (p) && Visible (p.getProperty ("visibility")))
-					putFeatures (p, DrawGeometry (p, p.getGeometry (), p.Style));
-			foreach (var o in node.groundOverlays)
-				if (o.visible && o.imageUrl != null) {
-					if (images.ContainsKey (o.imageUrl))
-						DrawOverlay (o);
-					else if (downloads.Add (o.imageUrl))
-						new GroundOverlayImageDownload (this, o.imageUrl).execute (new object [] { o.imageUrl });
-				}
-			foreach (var c in node.containers)
-				if (Visible (c.properties.TryGetValue ("visibility", out var v) ? v : null))
-					Draw (c);
-		}
+		protected override MarkerOptions markerOptionsOf (Feature feature) =>
+			((KmlPlacemark) feature).getMarkerOptions ().SetTitle (feature.getProperty ("name")).SetSnippet (feature.getProperty ("description"));
 
-		static bool Visible (string visibility) => visibility == null || KmlBoolean.parseBoolean (visibility);
+		protected override PolylineOptions polylineOptionsOf (Feature feature) => ((KmlPlacemark) feature).getPolylineOptions ();
 
-		object DrawGeometry (KmlPlacemark p, Geometry g, KmlStyle style)
+		protected override PolygonOptions polygonOptionsOf (Feature feature) => ((KmlPlacemark) feature).getPolygonOptions ();
+
+		/// <summary>Draws the geometry with the placemark's style; a marker with an icon URL gets its image.</summary>
+		protected override object addToMap (Feature feature, Geometry geometry)
 		{
-			var map = getMap ();
-			switch (g) {
-			case KmlPoint point:
-				var marker = map.AddMarker (style.getMarkerOptions ().SetPosition ((LatLng) point.getGeometryObject ())
-					.SetTitle (p.getProperty ("name")).SetSnippet (p.getProperty ("description")));
-				var url = style.getIconUrl ();
-				if (url != null) {
-					if (!markersByIcon.TryGetValue (url, out var list))
-						markersByIcon [url] = list = new List<Marker> ();
-					list.Add (marker);
-					if (images.TryGetValue (url, out var image))
-						marker.SetIcon (BitmapDescriptorFactory.FromBitmap (image));
-					else if (downloads.Add (url))
-						new MarkerIconImageDownload (this, url).execute (new object [] { url });
-				}
-				return marker;
-			case KmlLineString line:
-				return map.AddPolyline (style.getPolylineOptions ().AddAll ((IList<LatLng>) line.getGeometryObject ()).Clickable (true));
-			case KmlPolygon polygon:
-				var o = style.getPolygonOptions ().AddAll (polygon.getOuterBoundaryCoordinates ()).Clickable (true);
-				foreach (var hole in polygon.getInnerBoundaryCoordinates ())
-					o.AddHole (hole);
-				return map.AddPolygon (o);
-			case KmlMultiGeometry multi:
-				return ((IEnumerable<Geometry>) multi.getGeometryObject ()).Select (x => DrawGeometry (p, x, style)).ToList ();
+			if (!Visible (feature.getProperty ("visibility")))
+				return null;
+			var drawn = base.addToMap (feature, geometry);
+			var url = ((KmlPlacemark) feature).Style.getIconUrl ();
+			if (drawn is Marker marker && url != null) {
+				if (!markersByIcon.TryGetValue (url, out var list))
+					markersByIcon [url] = list = new List<Marker> ();
+				list.Add (marker);
+				if (images.TryGetValue (url, out var image))
+					marker.SetIcon (BitmapDescriptorFactory.FromBitmap (image));
+				else if (downloads.Add (url))
+					new MarkerIconImageDownload (this, url).execute (new object [] { url });
 			}
-			return null;
+			return drawn;
 		}
 
 		void DrawOverlay (KmlGroundOverlay o)
 		{
 			if (!overlaysDrawn.ContainsKey (o))
-				overlaysDrawn [o] = getMap ().AddGroundOverlay (new GroundOverlayOptions ().InvokeImage (BitmapDescriptorFactory.FromBitmap (images [o.imageUrl]))
+				overlaysDrawn [o] = map.AddGroundOverlay (new GroundOverlayOptions ().InvokeImage (BitmapDescriptorFactory.FromBitmap (images [o.imageUrl]))
 					.PositionFromBounds (o.bounds).InvokeBearing (o.rotation).InvokeZIndex (o.drawOrder));
 		}
 
@@ -181,11 +176,9 @@ namespace com.google.maps.android.data.kml {
 				if (bitmap == null || !renderer.isLayerOnMap ())
 					return;
 				renderer.images [groundOverlayUrl] = bitmap;
-				foreach (var o in AllOverlays (renderer).Where (o => o.visible && o.imageUrl == groundOverlayUrl))
+				foreach (var o in Overlays (renderer).Where (o => o.visible && o.imageUrl == groundOverlayUrl))
 					renderer.DrawOverlay (o);
 			}
-
-			static IEnumerable<KmlGroundOverlay> AllOverlays (KmlRenderer node) => node.groundOverlays.Concat (node.containers.SelectMany (AllOverlays));
 		}
 	}
 

@@ -55,8 +55,7 @@ namespace com.google.maps.android.data.kml {
 		public void setFill (bool fill)
 		{
 			values ["fill"] = fill ? "1" : "0";
-			setChanged ();
-			notifyObservers ();
+			styleChanged ();
 		}
 
 		public string getIconUrl () => values.TryGetValue ("iconUrl", out var v) ? v : null;
