@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
+using System.Threading.Tasks;
 using Android.Gms.Maps;
 using Android.Gms.Maps.Model;
 using Android.Graphics;
@@ -118,7 +119,7 @@ namespace com.google.maps.android.data.kml {
 					using var s = File.OpenRead (uri.LocalPath);
 					return BitmapFactory.DecodeStream (s);
 				}
-			} catch (Exception e) when (e is IOException || e is HttpRequestException || e is UriFormatException || e is UnauthorizedAccessException) {
+			} catch (Exception e) when (e is IOException || e is HttpRequestException || e is TaskCanceledException || e is UriFormatException || e is UnauthorizedAccessException) {
 				Console.Error.WriteLine ("KmlRenderer: image download failed: " + url + ": " + e.Message);
 			}
 			return null;
