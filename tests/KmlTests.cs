@@ -17,7 +17,7 @@ public class KmlTests {
 <kml xmlns=""http://www.opengis.net/kml/2.2"">
  <Placemark><name>top</name><styleUrl>#map</styleUrl><Point><coordinates>10,20,0</coordinates></Point></Placemark>
  <Placemark><name>line</name><styleUrl>#red</styleUrl>
-  <Style><PolyStyle><fill>0</fill><colorMode>random</colorMode></PolyStyle><BalloonStyle><text>$[name]</text></BalloonStyle></Style>
+  <Style><IconStyle><Icon><href>pin.png</href></Icon></IconStyle><PolyStyle><fill>0</fill><colorMode>random</colorMode></PolyStyle><BalloonStyle><text>$[name]</text></BalloonStyle></Style>
   <LineString><coordinates>0,0 1,1 2,2</coordinates></LineString></Placemark>
  <Placemark><name>poly</name><ExtendedData><Data name=""kind""><value>park</value></Data></ExtendedData>
   <Polygon><outerBoundaryIs><LinearRing><coordinates>0,0 0,4 4,4 4,0 0,0</coordinates></LinearRing></outerBoundaryIs>
@@ -99,7 +99,7 @@ public class KmlTests {
 		var inline = line.InlineStyle;
 		Assert.False (inline.HasFill);
 		Assert.True (inline.HasOutline);
-		Assert.Null (inline.IconUrl);
+		Assert.Equal ("pin.png", inline.IconUrl);
 		Assert.True (inline.HasBalloonStyle);
 		Assert.Equal ("$[name]", inline.BalloonOptions ["text"]);
 		Assert.True (inline.IsPolyRandomColorMode);
