@@ -140,7 +140,7 @@ public class KmlTests {
 	}
 
 	[Fact]
-	public void DownloadsIconOverHttpAndOverlayImageFromFile ()
+	public async Task DownloadsIconOverHttpAndOverlayImageFromFile ()
 	{
 		int port = FreePort ();
 		using var http = new HttpListener ();
@@ -157,7 +157,7 @@ public class KmlTests {
 		var map = new GoogleMap ();
 		var layer = Load (map, $"http://127.0.0.1:{port}/icon.png", new Uri (file).AbsoluteUri);
 		layer.AddLayerToMap ();
-		serve.Wait ();
+		await serve;
 		Assert.Equal (16, map.Markers [0].Icon.Bitmap.Width);
 		Assert.Equal (8, map.Markers [0].Icon.Bitmap.Height);
 		var overlay = map.GroundOverlays.Single ();
