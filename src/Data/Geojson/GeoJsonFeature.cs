@@ -66,6 +66,40 @@ namespace Com.Google.Maps.Android.Data.Geojson {
 		/// HashMap and a LatLngBounds; it holds IntPtr.Zero until assigned.
 		/// </summary>
 		static IntPtr id_ctor_Lcom_google_maps_android_data_Geometry_Ljava_lang_String_Ljava_util_HashMap_Lcom_google_android_gms_maps_model_LatLngBounds_;
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.google.maps.android.data.geojson']/class[@name='GeoJsonFeature']/constructor[@name='GeoJsonFeature' and count(parameter)=4 and parameter[1][@type='com.google.maps.android.data.Geometry'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.util.HashMap&lt;java.lang.String, java.lang.String&gt;'] and parameter[4][@type='com.google.android.gms.maps.model.LatLngBounds']]"
+		/// <summary>
+		/// Makes a feature from a geometry, an id, its properties and a bounding box (each may be null).
+		/// </summary>
+		[Register (".ctor", "(Lcom/google/maps/android/data/Geometry;Ljava/lang/String;Ljava/util/HashMap;Lcom/google/android/gms/maps/model/LatLngBounds;)V", "")]
+		public unsafe GeoJsonFeature (global::Com.Google.Maps.Android.Data.IGeometry p0, string p1, global::System.Collections.Generic.IDictionary<string, string> p2, global::Android.Gms.Maps.Model.LatLngBounds p3) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			IntPtr native_p2 = global::Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (p2);
+			try {
+				JValue[] __args = new JValue[] { new JValue (p0), new JValue (native_p1), new JValue (native_p2), new JValue (p3) };
+				if (GetType () != typeof (GeoJsonFeature)) {
+					SetHandle (
+							global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Lcom/google/maps/android/data/Geometry;Ljava/lang/String;Ljava/util/HashMap;Lcom/google/android/gms/maps/model/LatLngBounds;)V", __args),
+							JniHandleOwnership.TransferLocalRef);
+					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Lcom/google/maps/android/data/Geometry;Ljava/lang/String;Ljava/util/HashMap;Lcom/google/android/gms/maps/model/LatLngBounds;)V", __args);
+					return;
+				}
+
+				if (id_ctor_Lcom_google_maps_android_data_Geometry_Ljava_lang_String_Ljava_util_HashMap_Lcom_google_android_gms_maps_model_LatLngBounds_ == IntPtr.Zero)
+					id_ctor_Lcom_google_maps_android_data_Geometry_Ljava_lang_String_Ljava_util_HashMap_Lcom_google_android_gms_maps_model_LatLngBounds_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lcom/google/maps/android/data/Geometry;Ljava/lang/String;Ljava/util/HashMap;Lcom/google/android/gms/maps/model/LatLngBounds;)V");
+				SetHandle (
+						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Lcom_google_maps_android_data_Geometry_Ljava_lang_String_Ljava_util_HashMap_Lcom_google_android_gms_maps_model_LatLngBounds_, __args),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lcom_google_maps_android_data_Geometry_Ljava_lang_String_Ljava_util_HashMap_Lcom_google_android_gms_maps_model_LatLngBounds_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+				JNIEnv.DeleteLocalRef (native_p2);
+			}
+		}
+
 		/// <summary>
 		/// Holds the delegate after the first call to GetGetBoundingBoxHandler, so every
 		/// Java-to-managed getBoundingBox call reuses one instance.

@@ -24,6 +24,34 @@ namespace Com.Google.Maps.Android.Data.Geojson
 		{
 		}
 
+		[Register (".ctor", "(Ljava/util/List;)V", "")]
+		public unsafe GeoJsonGeometryCollection (IList<IGeometry> p0) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			IntPtr native_p0 = JavaList<IGeometry>.ToLocalJniHandle (p0);
+			try {
+				JValue[] __args = new JValue[] { new JValue (native_p0) };
+				if (GetType () != typeof (GeoJsonGeometryCollection)) {
+					SetHandle (
+							global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Ljava/util/List;)V", __args),
+							JniHandleOwnership.TransferLocalRef);
+					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Ljava/util/List;)V", __args);
+					return;
+				}
+
+				if (id_ctor_Ljava_util_List_ == IntPtr.Zero)
+					id_ctor_Ljava_util_List_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Ljava/util/List;)V");
+				SetHandle (
+						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Ljava_util_List_, __args),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Ljava_util_List_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
 		internal static IntPtr class_ref
 		{
 			// FindClass caches the class in java_class_handle, so the lookup runs only once.

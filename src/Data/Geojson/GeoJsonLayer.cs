@@ -25,6 +25,64 @@ namespace Com.Google.Maps.Android.Data.Geojson
 		{
 		}
 
+		/// <summary>
+		/// Reads a GeoJSON document; one that is not GeoJSON throws as the Java side reports it.
+		/// </summary>
+		[Register (".ctor", "(Lcom/google/android/gms/maps/GoogleMap;Lorg/json/JSONObject;)V", "")]
+		public unsafe GeoJsonLayer (global::Android.Gms.Maps.GoogleMap p0, global::Org.Json.JSONObject p1) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			JValue[] __args = new JValue[] { new JValue (p0), new JValue (p1) };
+			try {
+				if (GetType () != typeof (GeoJsonLayer)) {
+					SetHandle (
+							global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Lcom/google/android/gms/maps/GoogleMap;Lorg/json/JSONObject;)V", __args),
+							JniHandleOwnership.TransferLocalRef);
+					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Lcom/google/android/gms/maps/GoogleMap;Lorg/json/JSONObject;)V", __args);
+					return;
+				}
+
+				if (id_ctor_Lcom_google_android_gms_maps_GoogleMap_Lorg_json_JSONObject_ == IntPtr.Zero)
+					id_ctor_Lcom_google_android_gms_maps_GoogleMap_Lorg_json_JSONObject_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lcom/google/android/gms/maps/GoogleMap;Lorg/json/JSONObject;)V");
+				SetHandle (
+						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Lcom_google_android_gms_maps_GoogleMap_Lorg_json_JSONObject_, __args),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lcom_google_android_gms_maps_GoogleMap_Lorg_json_JSONObject_, __args);
+			} finally {
+			}
+		}
+
+		/// <summary>
+		/// Reads the GeoJSON document kept in the raw resource resourceId of the context.
+		/// </summary>
+		[Register (".ctor", "(Lcom/google/android/gms/maps/GoogleMap;ILandroid/content/Context;)V", "")]
+		public unsafe GeoJsonLayer (global::Android.Gms.Maps.GoogleMap p0, int p1, global::Android.Content.Context p2) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			JValue[] __args = new JValue[] { new JValue (p0), new JValue (p1), new JValue (p2) };
+			try {
+				if (GetType () != typeof (GeoJsonLayer)) {
+					SetHandle (
+							global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Lcom/google/android/gms/maps/GoogleMap;ILandroid/content/Context;)V", __args),
+							JniHandleOwnership.TransferLocalRef);
+					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Lcom/google/android/gms/maps/GoogleMap;ILandroid/content/Context;)V", __args);
+					return;
+				}
+
+				if (id_ctor_Lcom_google_android_gms_maps_GoogleMap_ILandroid_content_Context_ == IntPtr.Zero)
+					id_ctor_Lcom_google_android_gms_maps_GoogleMap_ILandroid_content_Context_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lcom/google/android/gms/maps/GoogleMap;ILandroid/content/Context;)V");
+				SetHandle (
+						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Lcom_google_android_gms_maps_GoogleMap_ILandroid_content_Context_, __args),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lcom_google_android_gms_maps_GoogleMap_ILandroid_content_Context_, __args);
+			} finally {
+			}
+		}
+
 		internal static IntPtr class_ref
 		{
 			get { return JNIEnv.FindClass("com/google/maps/android/data/geojson/GeoJsonLayer", ref java_class_handle); }
