@@ -43,8 +43,14 @@ namespace com.google.maps.android.data.geojson {
 
 		/// <summary>Reads the document from a raw resource of the context.</summary>
 		public GeoJsonLayer (GoogleMap map, int resourceId, global::Android.Content.Context context)
-			: this (map, new JSONObject (new StreamReader (context.OpenRawResource (resourceId)).ReadToEnd ()))
+			: this (map, new JSONObject (Read (context.OpenRawResource (resourceId))))
 		{
+		}
+
+		static string Read (Stream stream)
+		{
+			using var reader = new StreamReader (stream);
+			return reader.ReadToEnd ();
 		}
 
 		public override void addLayerToMap () => addGeoJsonToMap ();
