@@ -11,9 +11,11 @@ using Com.Google.Maps.Android.Data;
 using Com.Google.Maps.Android.Data.Kml;
 using Xunit;
 
-public class KmlTests {
+namespace GoogleMapsUtilityBinding.Tests {
 
-	const string Doc = @"<?xml version=""1.0"" encoding=""UTF-8""?>
+	public class KmlTests {
+
+		const string Doc = @"<?xml version=""1.0"" encoding=""UTF-8""?>
 <kml xmlns=""http://www.opengis.net/kml/2.2"">
  <Placemark><name>top</name><styleUrl>#map</styleUrl><Point><coordinates>10,20,0</coordinates></Point></Placemark>
  <Placemark><name>line</name><styleUrl>#red</styleUrl>
@@ -34,155 +36,156 @@ public class KmlTests {
  </Document>
 </kml>";
 
-	static KmlLayer Load (GoogleMap map, string icon = "", string overlay = "") =>
-		new KmlLayer (map, new MemoryStream (Encoding.UTF8.GetBytes (Doc.Replace ("ICON", icon).Replace ("OVERLAY", overlay))), new Context ());
+		static KmlLayer Load (GoogleMap map, string icon = "", string overlay = "") =>
+			new KmlLayer (map, new MemoryStream (Encoding.UTF8.GetBytes (Doc.Replace ("ICON", icon).Replace ("OVERLAY", overlay))), new Context ());
 
-	static KmlPlacemark Placemark (KmlLayer layer, string name) =>
-		layer.Placemarks.ToEnumerable<KmlPlacemark> ().Single (p => p.GetProperty ("name") == name);
+		static KmlPlacemark Placemark (KmlLayer layer, string name) =>
+			layer.Placemarks.ToEnumerable<KmlPlacemark> ().Single (p => p.GetProperty ("name") == name);
 
-	/// <summary>A PNG header of the given size (the Bitmap stand-in reads only that).</summary>
-	static byte[] Png (int w, int h)
-	{
-		var b = new byte [] { 0x89, (byte) 'P', (byte) 'N', (byte) 'G', 0x0D, 0x0A, 0x1A, 0x0A, 0, 0, 0, 13, (byte) 'I', (byte) 'H', (byte) 'D', (byte) 'R', 0, 0, 0, 0, 0, 0, 0, 0, 8, 6, 0, 0, 0 };
-		b [18] = (byte) (w >> 8); b [19] = (byte) w; b [22] = (byte) (h >> 8); b [23] = (byte) h;
-		return b;
-	}
-
-	static int FreePort ()
-	{
-		var l = new TcpListener (IPAddress.Loopback, 0);
-		l.Start ();
-		int port = ((IPEndPoint) l.LocalEndpoint).Port;
-		l.Stop ();
-		return port;
-	}
-
-	[Fact]
-	public void LoadsPlacemarksContainersAndOverlaysFromStreamAndResource ()
-	{
-		var path = Path.GetTempFileName ();
-		File.WriteAllText (path, Doc);
-		var context = new Context ();
-		context.SetRawResource (7, path);
-		foreach (var layer in new [] { Load (new GoogleMap ()), new KmlLayer (new GoogleMap (), 7, context) }) {
-			Assert.True (layer.HasPlacemarks);
-			Assert.Equal (new [] { "top", "line", "poly" }, layer.Placemarks.ToEnumerable<KmlPlacemark> ().Select (p => p.GetProperty ("name")));
-			Assert.Equal ("#map", Placemark (layer, "top").StyleId);
-			Assert.Equal (20, ((KmlPoint) Placemark (layer, "top").Geometry).GeometryObject.Latitude);
-			Assert.Equal (3, ((KmlLineString) Placemark (layer, "line").Geometry).GeometryObject.Count);
-			var poly = Placemark (layer, "poly");
-			Assert.Equal ("park", poly.GetProperty ("kind"));
-			var polygon = (KmlPolygon) poly.Geometry;
-			Assert.Equal (5, polygon.OuterBoundaryCoordinates.Count);
-			Assert.Equal (5, polygon.InnerBoundaryCoordinates.Single ().Count);
-			Assert.True (layer.HasContainers);
-			Assert.Empty (layer.GroundOverlays.ToEnumerable<Java.Lang.Object> ());
-			var doc = layer.Containers.ToEnumerable<KmlRenderer> ().Single ();
-			Assert.True (doc.HasNestedContainers);
-			var folder = doc.NestedContainers.ToEnumerable<KmlRenderer> ().Single ();
-			Assert.False (folder.HasNestedContainers);
-			Assert.Single (folder.GroundOverlays.ToEnumerable<Java.Lang.Object> ());
+		/// <summary>A PNG header of the given size (the Bitmap stand-in reads only that).</summary>
+		static byte[] Png (int w, int h)
+		{
+			var b = new byte [] { 0x89, (byte) 'P', (byte) 'N', (byte) 'G', 0x0D, 0x0A, 0x1A, 0x0A, 0, 0, 0, 13, (byte) 'I', (byte) 'H', (byte) 'D', (byte) 'R', 0, 0, 0, 0, 0, 0, 0, 0, 8, 6, 0, 0, 0 };
+			b [18] = (byte) (w >> 8); b [19] = (byte) w; b [22] = (byte) (h >> 8); b [23] = (byte) h;
+			return b;
 		}
-	}
 
-	[Fact]
-	public void StylesByIdStyleMapAndInlineGiveOptions ()
-	{
-		var layer = Load (new GoogleMap ());
-		var top = Placemark (layer, "top").MarkerOptions;      // through the style map to #red
-		Assert.Equal (45f, top.Rotation);
-		Assert.Equal (0f, top.Icon.Hue);
-		var line = Placemark (layer, "line");
-		Assert.Equal (3f, line.PolylineOptions.Width);
-		Assert.Equal (0, line.PolygonOptions.FillColor);       // inline fill 0 over #red's fill colour
-		Assert.Equal (0f, line.PolygonOptions.StrokeWidth);    // #red's outline 0
-		var inline = line.InlineStyle;
-		Assert.False (inline.HasFill);
-		Assert.True (inline.HasOutline);
-		Assert.Equal ("pin.png", inline.IconUrl);
-		Assert.True (inline.HasBalloonStyle);
-		Assert.Equal ("$[name]", inline.BalloonOptions ["text"]);
-		Assert.True (inline.IsPolyRandomColorMode);
-		Assert.False (inline.IsLineRandomColorMode);
-		Assert.Null (Placemark (layer, "poly").InlineStyle);
-		Assert.Equal (unchecked ((int) 0xFF000000), Placemark (layer, "poly").PolylineOptions.Color);
-		Assert.True (KmlBoolean.ParseBoolean ("1"));
-		Assert.True (KmlBoolean.ParseBoolean ("true"));
-		Assert.False (KmlBoolean.ParseBoolean ("0"));
-	}
+		static int FreePort ()
+		{
+			var l = new TcpListener (IPAddress.Loopback, 0);
+			l.Start ();
+			int port = ((IPEndPoint) l.LocalEndpoint).Port;
+			l.Stop ();
+			return port;
+		}
 
-	[Fact]
-	public void DrawsAndRemovesTheDocumentAndReportsClicks ()
-	{
-		var map = new GoogleMap ();
-		var layer = Load (map);
-		Feature clicked = null;
-		layer.FeatureClick += (s, e) => clicked = e.P0;
-		Assert.False (layer.IsLayerOnMap);
-		layer.AddLayerToMap ();
-		Assert.True (layer.IsLayerOnMap);
-		Assert.Equal (new [] { "top", "inDoc", "multi" }, map.Markers.Select (m => m.Title));
-		Assert.Equal (45f, map.Markers [0].Rotation);
-		Assert.Equal (2, map.Polylines.Count);
-		Assert.Equal (unchecked ((int) 0xFF000000), map.Polylines [1].Color);
-		var polygon = map.Polygons.Single ();
-		Assert.Equal (4, polygon.Points [2].Latitude);
-		Assert.Single (polygon.Holes);
-		map.ClickMarker (map.Markers [0]);
-		Assert.Equal ("top", clicked.GetProperty ("name"));
-		map.ClickPolygon (polygon);
-		Assert.Equal ("poly", clicked.GetProperty ("name"));
-		layer.RemoveLayerFromMap ();
-		Assert.False (layer.IsLayerOnMap);
-		Assert.Empty (map.Markers);
-		Assert.Empty (map.Polylines);
-		Assert.Empty (map.Polygons);
-	}
+		[Fact]
+		public void LoadsPlacemarksContainersAndOverlaysFromStreamAndResource ()
+		{
+			var path = Path.GetTempFileName ();
+			File.WriteAllText (path, Doc);
+			var context = new Context ();
+			context.SetRawResource (7, path);
+			foreach (var layer in new [] { Load (new GoogleMap ()), new KmlLayer (new GoogleMap (), 7, context) }) {
+				Assert.True (layer.HasPlacemarks);
+				Assert.Equal (new [] { "top", "line", "poly" }, layer.Placemarks.ToEnumerable<KmlPlacemark> ().Select (p => p.GetProperty ("name")));
+				Assert.Equal ("#map", Placemark (layer, "top").StyleId);
+				Assert.Equal (20, ((KmlPoint) Placemark (layer, "top").Geometry).GeometryObject.Latitude);
+				Assert.Equal (3, ((KmlLineString) Placemark (layer, "line").Geometry).GeometryObject.Count);
+				var poly = Placemark (layer, "poly");
+				Assert.Equal ("park", poly.GetProperty ("kind"));
+				var polygon = (KmlPolygon) poly.Geometry;
+				Assert.Equal (5, polygon.OuterBoundaryCoordinates.Count);
+				Assert.Equal (5, polygon.InnerBoundaryCoordinates.Single ().Count);
+				Assert.True (layer.HasContainers);
+				Assert.Empty (layer.GroundOverlays.ToEnumerable<Java.Lang.Object> ());
+				var doc = layer.Containers.ToEnumerable<KmlRenderer> ().Single ();
+				Assert.True (doc.HasNestedContainers);
+				var folder = doc.NestedContainers.ToEnumerable<KmlRenderer> ().Single ();
+				Assert.False (folder.HasNestedContainers);
+				Assert.Single (folder.GroundOverlays.ToEnumerable<Java.Lang.Object> ());
+			}
+		}
 
-	[Fact]
-	public async Task DownloadsIconOverHttpAndOverlayImageFromFile ()
-	{
-		int port = FreePort ();
-		using var http = new HttpListener ();
-		http.Prefixes.Add ($"http://127.0.0.1:{port}/");
-		http.Start ();
-		var serve = Task.Run (() => {
-			var ctx = http.GetContext ();
-			var png = Png (16, 8);
-			ctx.Response.OutputStream.Write (png, 0, png.Length);
-			ctx.Response.Close ();
-		});
-		var file = Path.GetTempFileName ();
-		File.WriteAllBytes (file, Png (32, 24));
-		var map = new GoogleMap ();
-		var layer = Load (map, $"http://127.0.0.1:{port}/icon.png", new Uri (file).AbsoluteUri);
-		layer.AddLayerToMap ();
-		await serve;
-		Assert.Equal (16, map.Markers [0].Icon.Bitmap.Width);
-		Assert.Equal (8, map.Markers [0].Icon.Bitmap.Height);
-		var overlay = map.GroundOverlays.Single ();
-		Assert.Equal (32, overlay.Image.Bitmap.Width);
-		Assert.Equal (2, overlay.Bounds.Northeast.Latitude);
-		Assert.Equal (15f, overlay.Bearing);
-		layer.RemoveLayerFromMap ();
-		Assert.Empty (map.GroundOverlays);
-	}
+		[Fact]
+		public void StylesByIdStyleMapAndInlineGiveOptions ()
+		{
+			var layer = Load (new GoogleMap ());
+			var top = Placemark (layer, "top").MarkerOptions;      // through the style map to #red
+			Assert.Equal (45f, top.Rotation);
+			Assert.Equal (0f, top.Icon.Hue);
+			var line = Placemark (layer, "line");
+			Assert.Equal (3f, line.PolylineOptions.Width);
+			Assert.Equal (0, line.PolygonOptions.FillColor);       // inline fill 0 over #red's fill colour
+			Assert.Equal (0f, line.PolygonOptions.StrokeWidth);    // #red's outline 0
+			var inline = line.InlineStyle;
+			Assert.False (inline.HasFill);
+			Assert.True (inline.HasOutline);
+			Assert.Equal ("pin.png", inline.IconUrl);
+			Assert.True (inline.HasBalloonStyle);
+			Assert.Equal ("$[name]", inline.BalloonOptions ["text"]);
+			Assert.True (inline.IsPolyRandomColorMode);
+			Assert.False (inline.IsLineRandomColorMode);
+			Assert.Null (Placemark (layer, "poly").InlineStyle);
+			Assert.Equal (unchecked ((int) 0xFF000000), Placemark (layer, "poly").PolylineOptions.Color);
+			Assert.True (KmlBoolean.ParseBoolean ("1"));
+			Assert.True (KmlBoolean.ParseBoolean ("true"));
+			Assert.False (KmlBoolean.ParseBoolean ("0"));
+		}
 
-	[Fact]
-	public void StreamThatIsNotKmlFails ()
-	{
-		var json = new MemoryStream (Encoding.UTF8.GetBytes ("{\"type\": \"FeatureCollection\", \"features\": []}"));
-		Assert.Throws<Org.XmlPull.V1.XmlPullParserException> (() => new KmlLayer (new GoogleMap (), json, new Context ()));
-	}
+		[Fact]
+		public void DrawsAndRemovesTheDocumentAndReportsClicks ()
+		{
+			var map = new GoogleMap ();
+			var layer = Load (map);
+			Feature clicked = null;
+			layer.FeatureClick += (s, e) => clicked = e.P0;
+			Assert.False (layer.IsLayerOnMap);
+			layer.AddLayerToMap ();
+			Assert.True (layer.IsLayerOnMap);
+			Assert.Equal (new [] { "top", "inDoc", "multi" }, map.Markers.Select (m => m.Title));
+			Assert.Equal (45f, map.Markers [0].Rotation);
+			Assert.Equal (2, map.Polylines.Count);
+			Assert.Equal (unchecked ((int) 0xFF000000), map.Polylines [1].Color);
+			var polygon = map.Polygons.Single ();
+			Assert.Equal (4, polygon.Points [2].Latitude);
+			Assert.Single (polygon.Holes);
+			map.ClickMarker (map.Markers [0]);
+			Assert.Equal ("top", clicked.GetProperty ("name"));
+			map.ClickPolygon (polygon);
+			Assert.Equal ("poly", clicked.GetProperty ("name"));
+			layer.RemoveLayerFromMap ();
+			Assert.False (layer.IsLayerOnMap);
+			Assert.Empty (map.Markers);
+			Assert.Empty (map.Polylines);
+			Assert.Empty (map.Polygons);
+		}
 
-	[Fact]
-	public void UnreadableImageUrlLeavesDefaultMarkerAndNoOverlay ()
-	{
-		var map = new GoogleMap ();
-		var url = $"http://127.0.0.1:{FreePort ()}/missing.png";
-		Load (map, url, url).AddLayerToMap ();
-		Assert.Equal (0f, map.Markers [0].Icon.Hue);   // the style's default marker, no bitmap
-		Assert.Null (map.Markers [0].Icon.Bitmap);
-		Assert.Empty (map.GroundOverlays);
+		[Fact]
+		public async Task DownloadsIconOverHttpAndOverlayImageFromFile ()
+		{
+			int port = FreePort ();
+			using var http = new HttpListener ();
+			http.Prefixes.Add ($"http://127.0.0.1:{port}/");
+			http.Start ();
+			var serve = Task.Run (() => {
+				var ctx = http.GetContext ();
+				var png = Png (16, 8);
+				ctx.Response.OutputStream.Write (png, 0, png.Length);
+				ctx.Response.Close ();
+			});
+			var file = Path.GetTempFileName ();
+			File.WriteAllBytes (file, Png (32, 24));
+			var map = new GoogleMap ();
+			var layer = Load (map, $"http://127.0.0.1:{port}/icon.png", new Uri (file).AbsoluteUri);
+			layer.AddLayerToMap ();
+			await serve;
+			Assert.Equal (16, map.Markers [0].Icon.Bitmap.Width);
+			Assert.Equal (8, map.Markers [0].Icon.Bitmap.Height);
+			var overlay = map.GroundOverlays.Single ();
+			Assert.Equal (32, overlay.Image.Bitmap.Width);
+			Assert.Equal (2, overlay.Bounds.Northeast.Latitude);
+			Assert.Equal (15f, overlay.Bearing);
+			layer.RemoveLayerFromMap ();
+			Assert.Empty (map.GroundOverlays);
+		}
+
+		[Fact]
+		public void StreamThatIsNotKmlFails ()
+		{
+			var json = new MemoryStream (Encoding.UTF8.GetBytes ("{\"type\": \"FeatureCollection\", \"features\": []}"));
+			Assert.Throws<Org.XmlPull.V1.XmlPullParserException> (() => new KmlLayer (new GoogleMap (), json, new Context ()));
+		}
+
+		[Fact]
+		public void UnreadableImageUrlLeavesDefaultMarkerAndNoOverlay ()
+		{
+			var map = new GoogleMap ();
+			var url = $"http://127.0.0.1:{FreePort ()}/missing.png";
+			Load (map, url, url).AddLayerToMap ();
+			Assert.Equal (0f, map.Markers [0].Icon.Hue);   // the style's default marker, no bitmap
+			Assert.Null (map.Markers [0].Icon.Bitmap);
+			Assert.Empty (map.GroundOverlays);
+		}
 	}
 }
