@@ -6,14 +6,12 @@ using System.Linq;
 using Android.Content;
 using Android.Gms.Maps;
 using Android.Gms.Maps.Model;
-using Android.Graphics;
 using Android.Widget;
 using Com.Google.Maps.Android.Clustering;
 using Com.Google.Maps.Android.Data;
 using Com.Google.Maps.Android.Data.Geojson;
 using Com.Google.Maps.Android.Data.Kml;
 using Com.Google.Maps.Android.UI;
-using Java.Lang;
 
 namespace GoogleMapsUtilityBinding.Example {
 

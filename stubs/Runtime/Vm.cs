@@ -50,14 +50,8 @@ namespace Android.Runtime {
 
 		protected override object Invoke (MethodInfo targetMethod, object[] args)
 		{
-			if (targetMethod.DeclaringType.IsInstanceOfType (Peer)) {   // the peer implements the Java-side interface itself
-				try {
-					return targetMethod.Invoke (Peer, args);
-				} catch (TargetInvocationException e) when (e.InnerException != null) {
-					ExceptionDispatchInfo.Capture (e.InnerException).Throw ();
-					throw;
-				}
-			}
+			if (targetMethod.DeclaringType.IsInstanceOfType (Peer))   // the peer implements the Java-side interface itself
+				return Vm.Reflected (() => targetMethod.Invoke (Peer, args));
 			return Vm.Coerce (Vm.CallManaged (Peer, targetMethod.Name, Vm.SignatureOf (targetMethod), args ?? new object [0]), targetMethod.ReturnType);
 		}
 	}
@@ -460,8 +454,14 @@ namespace Android.Runtime {
 			var values = new object [ps.Length];
 			for (int i = 0; i < ps.Length; i++)
 				values [i] = Coerce (FromJValue (args [i]), ps [i].ParameterType);
+			return Reflected (() => m.Member.Invoke (m.Member.IsStatic ? null : target, values));
+		}
+
+		/// <summary>Runs a reflected call, letting the callee's own exception out as it was thrown.</summary>
+		internal static object Reflected (Func<object> call)
+		{
 			try {
-				return m.Member.Invoke (m.Member.IsStatic ? null : target, values);
+				return call ();
 			} catch (TargetInvocationException e) when (e.InnerException != null) {
 				ExceptionDispatchInfo.Capture (e.InnerException).Throw ();
 				throw;
@@ -623,13 +623,7 @@ namespace Android.Runtime {
 				var a = args [i - 2];
 				call [i] = dps [i].ParameterType == typeof (IntPtr) ? HandleOf (a) : Convert.ChangeType (a, dps [i].ParameterType);
 			}
-			object r;
-			try {
-				r = dlg.DynamicInvoke (call);
-			} catch (TargetInvocationException e) when (e.InnerException != null) {
-				ExceptionDispatchInfo.Capture (e.InnerException).Throw ();
-				throw;
-			}
+			var r = Reflected (() => dlg.DynamicInvoke (call));
 			return r is IntPtr h ? ObjectOf (h) : r;
 		}
 

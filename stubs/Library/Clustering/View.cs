@@ -37,19 +37,16 @@ namespace com.google.maps.android.clustering.view {
 			this.manager = manager;
 		}
 
-		public void onAdd ()
-		{
-			foreach (var c in new [] { manager.getMarkerCollection (), manager.getClusterMarkerCollection () }) {
-				c.setOnMarkerClickListener (this);
-				c.setOnInfoWindowClickListener (this);
-			}
-		}
+		public void onAdd () => Listen (this);
 
-		public void onRemove ()
+		public void onRemove () => Listen (null);
+
+		/// <summary>Makes the renderer (or nothing) the click listener of both of the manager's collections.</summary>
+		void Listen (DefaultClusterRenderer listener)
 		{
 			foreach (var c in new [] { manager.getMarkerCollection (), manager.getClusterMarkerCollection () }) {
-				c.setOnMarkerClickListener (null);
-				c.setOnInfoWindowClickListener (null);
+				c.setOnMarkerClickListener (listener);
+				c.setOnInfoWindowClickListener (listener);
 			}
 		}
 

@@ -43,8 +43,6 @@ namespace com.google.maps.android.data.geojson {
 
 		public override void removeFeature (Feature feature)
 		{
-			if (!features.ContainsKey (feature))
-				return;
 			feature.deleteObserver (this);
 			base.removeFeature (feature);
 		}

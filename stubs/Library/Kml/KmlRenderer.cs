@@ -44,11 +44,12 @@ namespace com.google.maps.android.data.kml {
 				c.Collect ();
 		}
 
-		static IEnumerable<KmlPlacemark> Placemarks (KmlRenderer node) =>
-			node.placemarks.Concat (node.containers.Where (c => Visible (c.properties.GetValueOrDefault ("visibility"))).SelectMany (Placemarks));
+		static IEnumerable<KmlPlacemark> Placemarks (KmlRenderer node) => node.placemarks.Concat (VisibleContainers (node).SelectMany (Placemarks));
 
-		static IEnumerable<KmlGroundOverlay> Overlays (KmlRenderer node) =>
-			node.groundOverlays.Concat (node.containers.Where (c => Visible (c.properties.GetValueOrDefault ("visibility"))).SelectMany (Overlays));
+		static IEnumerable<KmlGroundOverlay> Overlays (KmlRenderer node) => node.groundOverlays.Concat (VisibleContainers (node).SelectMany (Overlays));
+
+		static IEnumerable<KmlContainer> VisibleContainers (KmlRenderer node) =>
+			node.containers.Where (c => Visible (c.properties.GetValueOrDefault ("visibility")));
 
 		static bool Visible (string visibility) => visibility == null || KmlBoolean.parseBoolean (visibility);
 

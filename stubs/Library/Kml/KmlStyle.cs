@@ -91,10 +91,10 @@ namespace com.google.maps.android.data.kml {
 		public PolygonOptions getPolygonOptions ()
 		{
 			var o = new PolygonOptions ();
-			if (hasFill () && values.TryGetValue ("fillColor", out var f))
-				o.InvokeFillColor (isPolyRandomColorMode () ? computeRandomColor (Color (f)) : Color (f));
-			else if (!hasFill ())
+			if (!hasFill ())
 				o.InvokeFillColor (0);
+			else if (values.TryGetValue ("fillColor", out var f))
+				o.InvokeFillColor (isPolyRandomColorMode () ? computeRandomColor (Color (f)) : Color (f));
 			if (values.TryGetValue ("outlineColor", out var c))
 				o.InvokeStrokeColor (Color (c));
 			if (!hasOutline ())
