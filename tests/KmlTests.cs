@@ -7,6 +7,7 @@ using System.Text;
 using System.Threading.Tasks;
 using Android.Content;
 using Android.Gms.Maps;
+using Android.Graphics;
 using Com.Google.Maps.Android.Data;
 using Com.Google.Maps.Android.Data.Kml;
 using Xunit;
@@ -28,7 +29,7 @@ namespace GoogleMapsUtilityBinding.Tests {
   <Style id=""red""><IconStyle><color>ff0000ff</color><heading>45</heading><Icon><href>ICON</href></Icon></IconStyle>
    <LineStyle><color>ff00ff00</color><width>3</width><colorMode>random</colorMode></LineStyle><PolyStyle><color>80ff0000</color><outline>0</outline></PolyStyle></Style>
   <StyleMap id=""map""><Pair><key>normal</key><styleUrl>#red</styleUrl></Pair><Pair><key>highlight</key><styleUrl>#none</styleUrl></Pair></StyleMap>
-  <Placemark><name>inDoc</name><Point><coordinates>3,4</coordinates></Point></Placemark>
+  <Placemark><name>inDoc</name><styleUrl>#red</styleUrl><Point><coordinates>3,4</coordinates></Point></Placemark>
   <Folder id=""f""><name>Folder</name>
    <Placemark><name>multi</name><MultiGeometry><Point><coordinates>5,5</coordinates></Point><LineString><coordinates>5,5 6,6</coordinates></LineString></MultiGeometry></Placemark>
    <GroundOverlay><name>overlay</name><Icon><href>OVERLAY</href></Icon><LatLonBox><north>2</north><south>1</south><east>4</east><west>3</west><rotation>15</rotation></LatLonBox></GroundOverlay>
@@ -139,6 +140,66 @@ namespace GoogleMapsUtilityBinding.Tests {
 			Assert.Empty (map.Markers);
 			Assert.Empty (map.Polylines);
 			Assert.Empty (map.Polygons);
+		}
+
+		[Fact]
+		public void ContainerDrawnOnItsOwnGivesItsPlacemarkOnClick ()
+		{
+			var map = new GoogleMap ();
+			var layer = Load (map);
+			Feature clicked = null;
+			layer.FeatureClick += (s, e) => clicked = e.P0;
+			var folder = layer.Containers.ToEnumerable<KmlRenderer> ().Single ().NestedContainers.ToEnumerable<KmlRenderer> ().Single ();
+			folder.AddLayerToMap ();
+			map.ClickPolyline (map.Polylines.Single ());
+			Assert.Equal ("multi", clicked.GetProperty ("name"));
+			Assert.Equal ("multi", layer.GetContainerFeature (map.Markers.Single ()).GetProperty ("name"));
+		}
+
+		[Fact]
+		public void ClickListenerFollowsTheLayerToItsMap ()
+		{
+			var layer = Load (null);
+			Feature clicked = null;
+			layer.FeatureClick += (s, e) => clicked = e.P0;
+			var first = new GoogleMap ();
+			layer.Map = first;
+			layer.AddLayerToMap ();
+			var other = new GoogleMap ();
+			layer.Map = other;
+			Assert.Empty (first.Markers);
+			other.ClickMarker (other.Markers [0]);
+			Assert.Equal ("top", clicked.GetProperty ("name"));
+		}
+
+		class IconDownload : KmlRenderer.MarkerIconImageDownload {
+			public Bitmap Seen;
+			public IconDownload (KmlRenderer renderer, string url) : base (renderer, url) { }
+			protected override void OnPostExecute (Bitmap p0)
+			{
+				Seen = p0;
+				base.OnPostExecute (p0);
+			}
+		}
+
+		[Fact]
+		public void CallersDownloadTasksPutImagesOnTheContainer ()
+		{
+			var dir = Directory.CreateTempSubdirectory ().FullName;
+			string icon = new Uri (Path.Combine (dir, "icon.png")).AbsoluteUri, overlay = new Uri (Path.Combine (dir, "overlay.png")).AbsoluteUri;
+			var map = new GoogleMap ();
+			var doc = Load (map, icon, overlay).Containers.ToEnumerable<KmlRenderer> ().Single ();
+			doc.AddLayerToMap ();   // the files are not there yet: default markers, no overlay
+			Assert.Null (map.Markers [0].Icon.Bitmap);
+			Assert.Empty (map.GroundOverlays);
+			File.WriteAllBytes (Path.Combine (dir, "icon.png"), Png (16, 8));
+			File.WriteAllBytes (Path.Combine (dir, "overlay.png"), Png (32, 24));
+			var task = new IconDownload (doc, icon);
+			task.Execute (icon);
+			Assert.Equal (16, task.Seen.Width);
+			Assert.Equal (16, map.Markers.Single (m => m.Title == "inDoc").Icon.Bitmap.Width);
+			new KmlRenderer.GroundOverlayImageDownload (doc, overlay).Execute (overlay);
+			Assert.Equal (32, map.GroundOverlays.Single ().Image.Bitmap.Width);
 		}
 
 		[Fact]

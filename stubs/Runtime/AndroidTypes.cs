@@ -31,6 +31,7 @@ namespace Android.OS {
 		static IntPtr java_class_handle;
 		static IntPtr id_doInBackground;
 		static IntPtr id_onPostExecute;
+		static IntPtr id_execute;
 
 		internal static IntPtr class_ref => JNIEnv.FindClass ("android/os/AsyncTask", ref java_class_handle);
 
@@ -53,6 +54,20 @@ namespace Android.OS {
 			if (id_onPostExecute == IntPtr.Zero)
 				id_onPostExecute = JNIEnv.GetMethodID (class_ref, "onPostExecute", "(Ljava/lang/Object;)V");
 			JNIEnv.CallNonvirtualVoidMethod (Handle, class_ref, id_onPostExecute, new JValue (result));
+		}
+
+		/// <summary>Runs the task with these parameters and returns it.</summary>
+		[Register ("execute", "([Ljava/lang/Object;)Landroid/os/AsyncTask;", "")]
+		public AsyncTask Execute (params Java.Lang.Object[] @params)
+		{
+			if (id_execute == IntPtr.Zero)
+				id_execute = JNIEnv.GetMethodID (class_ref, "execute", "([Ljava/lang/Object;)Landroid/os/AsyncTask;");
+			IntPtr native_params = JNIEnv.NewArray (@params);
+			try {
+				return Java.Lang.Object.GetObject<AsyncTask> (JNIEnv.CallObjectMethod (Handle, id_execute, new JValue (native_params)), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_params);
+			}
 		}
 	}
 }

@@ -43,6 +43,10 @@ namespace Java.Lang {
 
 		protected virtual Type ThresholdType => typeof (Object);
 
+		/// <summary>A Java string as an object (so a string can be passed where Java takes an Object).</summary>
+		public static implicit operator Object (string value) =>
+			value == null ? null : new Object (JNIEnv.NewString (value), JniHandleOwnership.TransferLocalRef);
+
 		public static T GetObject<T> (IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => Vm.GetObject<T> (handle);
 
 		public static T GetObject<T> (IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => Vm.GetObject<T> (handle);

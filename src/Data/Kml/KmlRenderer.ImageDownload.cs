@@ -242,6 +242,33 @@ namespace Com.Google.Maps.Android.Data.Kml {
             protected GroundOverlayImageDownload(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) {
             }
 
+            /// <summary>
+            /// A task that downloads a ground overlay's image for the renderer p0 (the Java inner class's outer
+            /// instance) from the URL p1; a managed subclass gets its Java object through its own type.
+            /// </summary>
+            [Register(".ctor", "(Lcom/google/maps/android/data/kml/KmlRenderer;Ljava/lang/String;)V", "")]
+            public unsafe GroundOverlayImageDownload(KmlRenderer p0, string p1) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) {
+                if (Handle != IntPtr.Zero) {
+                    return;
+                }
+                IntPtr native_p1 = JNIEnv.NewString(p1);
+                try {
+                    JValue[] __args = new JValue[] { new JValue(p0), new JValue(native_p1) };
+                    if (GetType() != typeof(GroundOverlayImageDownload)) {
+                        SetHandle(JNIEnv.StartCreateInstance(GetType(), "(Lcom/google/maps/android/data/kml/KmlRenderer;Ljava/lang/String;)V", __args), JniHandleOwnership.TransferLocalRef);
+                        JNIEnv.FinishCreateInstance(Handle, "(Lcom/google/maps/android/data/kml/KmlRenderer;Ljava/lang/String;)V", __args);
+                        return;
+                    }
+                    if (id_ctor_Lcom_google_maps_android_data_kml_KmlRenderer_Ljava_lang_String_ == IntPtr.Zero) {
+                        id_ctor_Lcom_google_maps_android_data_kml_KmlRenderer_Ljava_lang_String_ = JNIEnv.GetMethodID(class_ref, "<init>", "(Lcom/google/maps/android/data/kml/KmlRenderer;Ljava/lang/String;)V");
+                    }
+                    SetHandle(JNIEnv.StartCreateInstance(class_ref, id_ctor_Lcom_google_maps_android_data_kml_KmlRenderer_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+                    JNIEnv.FinishCreateInstance(Handle, class_ref, id_ctor_Lcom_google_maps_android_data_kml_KmlRenderer_Ljava_lang_String_, __args);
+                } finally {
+                    JNIEnv.DeleteLocalRef(native_p1);
+                }
+            }
+
             internal static new IntPtr class_ref {
                 get {
                     // The $ separates nested class names in JNI, matching the Java inner class
@@ -395,6 +422,33 @@ namespace Com.Google.Maps.Android.Data.Kml {
             static IntPtr id_onPostExecute_Landroid_graphics_Bitmap_;
 
             protected MarkerIconImageDownload(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) {
+            }
+
+            /// <summary>
+            /// A task that downloads a marker icon for the renderer p0 (the Java inner class's outer
+            /// instance) from the URL p1; a managed subclass gets its Java object through its own type.
+            /// </summary>
+            [Register(".ctor", "(Lcom/google/maps/android/data/kml/KmlRenderer;Ljava/lang/String;)V", "")]
+            public unsafe MarkerIconImageDownload(KmlRenderer p0, string p1) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) {
+                if (Handle != IntPtr.Zero) {
+                    return;
+                }
+                IntPtr native_p1 = JNIEnv.NewString(p1);
+                try {
+                    JValue[] __args = new JValue[] { new JValue(p0), new JValue(native_p1) };
+                    if (GetType() != typeof(MarkerIconImageDownload)) {
+                        SetHandle(JNIEnv.StartCreateInstance(GetType(), "(Lcom/google/maps/android/data/kml/KmlRenderer;Ljava/lang/String;)V", __args), JniHandleOwnership.TransferLocalRef);
+                        JNIEnv.FinishCreateInstance(Handle, "(Lcom/google/maps/android/data/kml/KmlRenderer;Ljava/lang/String;)V", __args);
+                        return;
+                    }
+                    if (id_ctor_Lcom_google_maps_android_data_kml_KmlRenderer_Ljava_lang_String_ == IntPtr.Zero) {
+                        id_ctor_Lcom_google_maps_android_data_kml_KmlRenderer_Ljava_lang_String_ = JNIEnv.GetMethodID(class_ref, "<init>", "(Lcom/google/maps/android/data/kml/KmlRenderer;Ljava/lang/String;)V");
+                    }
+                    SetHandle(JNIEnv.StartCreateInstance(class_ref, id_ctor_Lcom_google_maps_android_data_kml_KmlRenderer_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+                    JNIEnv.FinishCreateInstance(Handle, class_ref, id_ctor_Lcom_google_maps_android_data_kml_KmlRenderer_Ljava_lang_String_, __args);
+                } finally {
+                    JNIEnv.DeleteLocalRef(native_p1);
+                }
             }
 
             internal static new IntPtr class_ref {

@@ -1,6 +1,6 @@
 // Stand-in for the Java side of com/google/maps/android/data/Layer and Layer$OnFeatureClickListener: a layer
-// holds its renderer and passes drawing, features and the map to it, and joins the map's marker, polyline and
-// polygon click listeners to its OnFeatureClickListener.
+// holds its renderer and passes drawing, features and the map to it, and joins the marker, polyline and
+// polygon click listeners of the map it is on to its OnFeatureClickListener.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,6 +13,7 @@ namespace com.google.maps.android.data {
 	[JavaClass ("com/google/maps/android/data/Layer")]
 	public abstract partial class Layer {
 		protected Renderer renderer;
+		OnFeatureClickListener clickListener;
 
 		[JavaClass ("com/google/maps/android/data/Layer$OnFeatureClickListener")]
 		public interface OnFeatureClickListener {
@@ -27,7 +28,18 @@ namespace com.google.maps.android.data {
 		public void removeLayerFromMap () => renderer.removeLayerFromMap ();
 		public bool isLayerOnMap () => renderer.isLayerOnMap ();
 		public GoogleMap getMap () => renderer.getMap ();
-		public void setMap (GoogleMap map) => renderer.setMap (map);
+
+		/// <summary>Moves the layer, and its click listener, to another map.</summary>
+		public void setMap (GoogleMap map)
+		{
+			var listener = clickListener;
+			if (listener != null)
+				setOnFeatureClickListener (null);
+			renderer.setMap (map);
+			if (listener != null)
+				setOnFeatureClickListener (listener);
+		}
+
 		public IEnumerable<Feature> getFeatures () => renderer.getFeatures ();
 		public bool hasFeatures () => renderer.getFeatures ().Any ();
 		protected void addFeature (Feature feature) => renderer.addFeature (feature);
@@ -35,9 +47,10 @@ namespace com.google.maps.android.data {
 		public Feature getFeature (object mapObject) => renderer.getFeature (mapObject);
 		public Feature getContainerFeature (object mapObject) => renderer.getContainerFeature (mapObject);
 
-		/// <summary>Sets the one listener told of clicks on this layer's drawn shapes (null clears it).</summary>
+		/// <summary>Sets the one listener told of clicks on this layer's drawn shapes (null clears it), kept for the map it is given later.</summary>
 		public void setOnFeatureClickListener (OnFeatureClickListener listener)
 		{
+			clickListener = listener;
 			var map = getMap ();
 			if (map == null)
 				return;

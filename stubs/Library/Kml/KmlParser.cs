@@ -32,13 +32,14 @@ namespace com.google.maps.android.data.kml {
 			}
 			if (doc.Root.Name.LocalName != "kml")
 				throw new Org.XmlPull.V1.XmlPullParserException ("Not a KML document: its root element is <" + doc.Root.Name.LocalName + ">");
+			var styles = new Dictionary<string, KmlStyle> ();   // by "#id"
 			var styleMaps = new Dictionary<string, string> ();
-			Read (doc.Root, root, root, styleMaps);
+			Read (doc.Root, root, styles, styleMaps);
 			foreach (var p in AllPlacemarks (root)) {
 				var url = p.getStyleId ();
 				if (url != null && styleMaps.TryGetValue (url, out var normal))
 					url = normal;
-				if (url != null && root.styles.TryGetValue (url, out var s))
+				if (url != null && styles.TryGetValue (url, out var s))
 					p.sharedStyle = s;
 			}
 			root.Collect ();
@@ -47,14 +48,14 @@ namespace com.google.maps.android.data.kml {
 		static IEnumerable<KmlPlacemark> AllPlacemarks (KmlRenderer node) =>
 			node.placemarks.Concat (node.containers.SelectMany (AllPlacemarks));
 
-		static void Read (XElement parent, KmlRenderer node, KmlRenderer root, Dictionary<string, string> styleMaps)
+		static void Read (XElement parent, KmlRenderer node, Dictionary<string, KmlStyle> styles, Dictionary<string, string> styleMaps)
 		{
 			foreach (var e in parent.Elements ()) {
 				switch (e.Name.LocalName) {
 				case "Document":
 				case "Folder":
-					var c = new KmlContainer (root.getMap (), Id (e), Properties (e));
-					Read (e, c, root, styleMaps);
+					var c = new KmlContainer (node.getMap (), Properties (e));
+					Read (e, c, styles, styleMaps);
 					node.containers.Add (c);
 					break;
 				case "Placemark":
@@ -65,7 +66,7 @@ namespace com.google.maps.android.data.kml {
 				case "Style":
 					var s = Style (e);
 					if (s.styleId != null)
-						root.styles ["#" + s.styleId] = node.styles ["#" + s.styleId] = s;
+						styles ["#" + s.styleId] = s;
 					break;
 				case "StyleMap":
 					var pair = e.Elements ().FirstOrDefault (p => Child (p, "key")?.Value.Trim () == "normal");
@@ -74,10 +75,10 @@ namespace com.google.maps.android.data.kml {
 					break;
 				case "GroundOverlay":
 					var box = Child (e, "LatLonBox");
-					var props = Properties (e);
+					var visibility = Child (e, "visibility");
 					node.groundOverlays.Add (new KmlGroundOverlay (Child (Child (e, "Icon"), "href")?.Value.Trim (),
 						new LatLngBounds (new LatLng (Number (box, "south"), Number (box, "west")), new LatLng (Number (box, "north"), Number (box, "east"))),
-						(float) Number (e, "drawOrder"), !props.TryGetValue ("visibility", out var v) || KmlBoolean.parseBoolean (v), props, (float) Number (box, "rotation")));
+						(float) Number (e, "drawOrder"), visibility == null || KmlBoolean.parseBoolean (visibility.Value), (float) Number (box, "rotation")));
 					break;
 				}
 			}

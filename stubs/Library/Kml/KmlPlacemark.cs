@@ -41,15 +41,13 @@ namespace com.google.maps.android.data.kml {
 		internal readonly LatLngBounds bounds;
 		internal readonly float drawOrder, rotation;
 		internal readonly bool visible;
-		internal readonly Dictionary<string, string> properties;
 
-		internal KmlGroundOverlay (string imageUrl, LatLngBounds bounds, float drawOrder, bool visible, Dictionary<string, string> properties, float rotation)
+		internal KmlGroundOverlay (string imageUrl, LatLngBounds bounds, float drawOrder, bool visible, float rotation)
 		{
 			this.imageUrl = imageUrl;
 			this.bounds = bounds;
 			this.drawOrder = drawOrder;
 			this.visible = visible;
-			this.properties = properties;
 			this.rotation = rotation;
 		}
 	}

@@ -1,7 +1,7 @@
 // Stand-in for KmlRenderer, KmlContainer and the renderer's image downloads of the Java library
 // (com/google/maps/android/data/kml): a renderer holds a part of a KML document (its placemarks, ground overlays
 // and nested containers) and draws it on the map with its styles; a container (Document, Folder) is such a part
-// with its own id, properties and styles. Icons and ground-overlay images are read from an http: or file: URL.
+// with its own properties. Icons and ground-overlay images are read from an http: or file: URL.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -21,7 +21,6 @@ namespace com.google.maps.android.data.kml {
 		internal readonly List<KmlPlacemark> placemarks = new List<KmlPlacemark> ();
 		internal readonly List<KmlContainer> containers = new List<KmlContainer> ();
 		internal readonly List<KmlGroundOverlay> groundOverlays = new List<KmlGroundOverlay> ();
-		internal readonly Dictionary<string, KmlStyle> styles = new Dictionary<string, KmlStyle> ();   // by "#id"
 		readonly Dictionary<KmlGroundOverlay, GroundOverlay> overlaysDrawn = new Dictionary<KmlGroundOverlay, GroundOverlay> ();
 		readonly Dictionary<string, List<Marker>> markersByIcon = new Dictionary<string, List<Marker>> ();
 		readonly Dictionary<string, Bitmap> images = new Dictionary<string, Bitmap> ();
@@ -79,6 +78,10 @@ namespace com.google.maps.android.data.kml {
 		protected override PolylineOptions polylineOptionsOf (Feature feature) => ((KmlPlacemark) feature).getPolylineOptions ();
 
 		protected override PolygonOptions polygonOptionsOf (Feature feature) => ((KmlPlacemark) feature).getPolygonOptions ();
+
+		/// <summary>The placemark of a container, nested ones included, that drew the map object, or null.</summary>
+		public override Feature getContainerFeature (object mapObject) =>
+			containers.Select (c => c.getFeature (mapObject) ?? c.getContainerFeature (mapObject)).FirstOrDefault (f => f != null);
 
 		/// <summary>Draws the geometry with the placemark's style; a marker with an icon URL gets its image.</summary>
 		protected override object addToMap (Feature feature, Geometry geometry)
@@ -141,7 +144,11 @@ namespace com.google.maps.android.data.kml {
 
 			protected Bitmap doInBackground (string[] @params) => Download (@params [0]);
 
-			protected override void onPostExecute (object result) => onPostExecute ((Bitmap) result);
+			protected override void onPostExecute (object result)
+			{
+				if (!Vm.TryCallOverride (this, "onPostExecute", "(Landroid/graphics/Bitmap;)V", out _, result))
+					onPostExecute ((Bitmap) result);
+			}
 
 			/// <summary>Gives every marker drawn with this icon the image; without one they keep the default marker.</summary>
 			protected void onPostExecute (Bitmap bitmap)
@@ -170,7 +177,11 @@ namespace com.google.maps.android.data.kml {
 
 			protected Bitmap doInBackground (string[] @params) => Download (@params [0]);
 
-			protected override void onPostExecute (object result) => onPostExecute ((Bitmap) result);
+			protected override void onPostExecute (object result)
+			{
+				if (!Vm.TryCallOverride (this, "onPostExecute", "(Landroid/graphics/Bitmap;)V", out _, result))
+					onPostExecute ((Bitmap) result);
+			}
 
 			/// <summary>Draws the ground overlays of this image; without one none is drawn.</summary>
 			protected void onPostExecute (Bitmap bitmap)
@@ -184,15 +195,13 @@ namespace com.google.maps.android.data.kml {
 		}
 	}
 
-	/// <summary>A Document or Folder: its id and properties, its own styles, and what it holds.</summary>
+	/// <summary>A Document or Folder: its properties and what it holds.</summary>
 	[JavaClass ("com/google/maps/android/data/kml/KmlContainer")]
 	public class KmlContainer : KmlRenderer {
-		internal readonly string containerId;
 		internal readonly Dictionary<string, string> properties;
 
-		internal KmlContainer (GoogleMap map, string containerId, Dictionary<string, string> properties) : base (map)
+		internal KmlContainer (GoogleMap map, Dictionary<string, string> properties) : base (map)
 		{
-			this.containerId = containerId;
 			this.properties = properties;
 		}
 	}
