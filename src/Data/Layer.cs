@@ -981,7 +981,7 @@ namespace Com.Google.Maps.Android.Data
 			/// </summary>
 			public IOnFeatureClickListenerInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
 			{
-				IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+				IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
 				this.class_ref = JNIEnv.NewGlobalRef (local_ref);
 				JNIEnv.DeleteLocalRef (local_ref);
 			}
@@ -1036,7 +1036,7 @@ namespace Com.Google.Maps.Android.Data
 			{
 				if (id_onFeatureClick_Lcom_google_maps_android_data_Feature_ == IntPtr.Zero)
 					id_onFeatureClick_Lcom_google_maps_android_data_Feature_ = JNIEnv.GetMethodID (class_ref, "onFeatureClick", "(Lcom/google/maps/android/data/Feature;)V");
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onFeatureClick_Lcom_google_maps_android_data_Feature_, new JValue (p0));
+				JNIEnv.CallVoidMethod (Handle, id_onFeatureClick_Lcom_google_maps_android_data_Feature_, new JValue (p0));
 			}
 
 		}
@@ -1079,7 +1079,7 @@ namespace Com.Google.Maps.Android.Data
 					global::Android.Runtime.JNIEnv.StartCreateInstance ("mono/com/google/maps/android/data/Layer_OnFeatureClickListenerImplementor", "()V"),
 					JniHandleOwnership.TransferLocalRef)
 			{
-				global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "()V");
+				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V");
 				this.sender = sender;
 			}
 

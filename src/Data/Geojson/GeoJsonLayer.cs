@@ -163,7 +163,7 @@ namespace Com.Google.Maps.Android.Data.Geojson
 			{
 				// The object's runtime class is kept as a global reference because local
 				// references die when the JNI call returns.
-				IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+				IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
 				class_ref = JNIEnv.NewGlobalRef (local_ref);
 				// The local reference is no longer needed once the global one exists.
 				JNIEnv.DeleteLocalRef (local_ref);
@@ -224,7 +224,7 @@ namespace Com.Google.Maps.Android.Data.Geojson
 			{
 				if (id_onFeatureClick_Lcom_google_maps_android_data_Feature_ == IntPtr.Zero)
 					id_onFeatureClick_Lcom_google_maps_android_data_Feature_ = JNIEnv.GetMethodID (class_ref, "onFeatureClick", "(Lcom/google/maps/android/data/Feature;)V");
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onFeatureClick_Lcom_google_maps_android_data_Feature_, new JValue (p0));
+				JNIEnv.CallVoidMethod (Handle, id_onFeatureClick_Lcom_google_maps_android_data_Feature_, new JValue (p0));
 			}
 
 		}
@@ -293,10 +293,10 @@ namespace Com.Google.Maps.Android.Data.Geojson
 
 				// Subclasses call this class's Java method directly so an override calling base
 				// does not loop.
-				if (((object) this).GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_addLayerToMap);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_addLayerToMap);
 				else
-					JNIEnv.CallNonvirtualVoidMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "addLayerToMap", "()V"));
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "addLayerToMap", "()V"));
 			} finally {
 			}
 		}
